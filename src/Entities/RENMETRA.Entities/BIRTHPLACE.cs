@@ -1,0 +1,45 @@
+using System;
+using RENMETRA;
+using RENMETRA.Entities;
+using GEst.Common;
+using GEst.Common.Collections;
+using GEst.Common.Fields;
+using GEst.Description;
+using GEst.Manager;
+using GEst.Data;
+using GEst.Expression;
+
+namespace RENMETRA.Entities
+{
+    [Serializable()]
+    public partial class BIRTHPLACE : RENMETRADataObject
+    {
+        protected override GEst.Common.BaseObject KernelGetObject(GEst.Description.IObjectDescription od, GEst.Common.Apartment apartment, object pkValue, GEst.Common.KernelId kernelId)
+        {
+            return null;
+        }
+        protected override GEst.Common.BaseObject KernelGetObject()
+        {
+            return null;
+        }
+        public GuidField BirthplaceID
+        {
+            get
+            {
+                return null;
+            }
+        }
+        public StringField Name
+        {
+            get
+            {
+                return null;
+            }
+        }
+        static BIRTHPLACE()
+        {
+            siaBirthplaceID = new GEst.Expression.StepInt(iaBirthplaceID);
+            siaName = new GEst.Expression.StepInt(iaName);
+        }
+    }
+}

@@ -1,0 +1,201 @@
+using System;
+using System.Data.SqlTypes;
+using GEst.Expression;
+using GEst.Common;
+using GEst.Attributes;
+using GEst.Attributes.Validations;
+using GEst.Description;
+using GEst.Collections;
+using GEst.Common.Fields;
+using GEst.Entities;
+
+namespace RENMETRA.Entities
+{
+#pragma warning disable 162
+#pragma warning disable 628
+#pragma warning disable 414
+
+	/// <summary>
+	/// Классификатор должностей
+	/// </summary>
+	[Serializable]
+	public partial class POST : RENMETRADataObject
+	{
+		#region Конструкторы
+		#endregion
+		#region Методы
+		[global::System.Diagnostics.DebuggerHidden]
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, Object pkValue, KernelId kernelId)
+		{
+			return null;
+		}
+		[global::System.Diagnostics.DebuggerHidden]
+		protected override BaseObject KernelGetObject()
+		{
+			return null;
+		}
+		/// <summary>
+		/// Метод ПРОТЕКТЕД, ВИРТУАЛ : Вычислить членов. Расчитать актуальные значения.
+		/// </summary>
+		/// <param name="of">Член класса</param>
+		/// <param name="step">Абстрактный номер шага</param>
+		[global::System.Diagnostics.DebuggerStepThrough]
+		protected override void CalculateAttribute(IObjectField of, StepInt step) 
+		{
+			base.CalculateAttribute(of, step);
+
+		}
+		#endregion
+		#region Поля
+						
+		/// <summary>
+	    /// Локальный первичный ключ Classifier Post
+	    /// /// </summary>
+	    public IntField UniqueId		{
+	      [global::System.Diagnostics.DebuggerHidden]
+		  get { 
+			return null;
+		  }
+	    }
+
+						
+		/// <summary>
+	    /// Общий идентификатор записи в классификаторе Post
+	    /// /// </summary>
+	    public GuidField PostID		{
+	      [global::System.Diagnostics.DebuggerHidden]
+		  get { 
+			return null;
+		  }
+	    }
+
+						
+		/// <summary>
+	    /// Имя
+	    /// /// </summary>
+	    public StringField FirstName		{
+	      [global::System.Diagnostics.DebuggerHidden]
+		  get { 
+			return null;
+		  }
+	    }
+
+						
+		/// <summary>
+	    /// Фамилия
+	    /// /// </summary>
+	    public StringField LastName		{
+	      [global::System.Diagnostics.DebuggerHidden]
+		  get { 
+			return null;
+		  }
+	    }
+
+						
+		/// <summary>
+	    /// Отчество
+	    /// /// </summary>
+	    public StringField FatherName		{
+	      [global::System.Diagnostics.DebuggerHidden]
+		  get { 
+			return null;
+		  }
+	    }
+		#endregion
+		
+		#region Секция внешних ключей
+				
+				/// <summary>
+		/// Тип доктора
+		/// /// </summary>
+	    public POST_TYPE PostType {
+			[global::System.Diagnostics.DebuggerHidden]
+	        get
+	         {
+				return null;
+	        }
+			[global::System.Diagnostics.DebuggerHidden]
+	        set
+	         { }
+	    }
+				
+				/// <summary>
+		/// Специальность доктора
+		/// /// </summary>
+	    public SPECIALITY Speciality {
+			[global::System.Diagnostics.DebuggerHidden]
+	        get
+	         {
+				return null;
+	        }
+			[global::System.Diagnostics.DebuggerHidden]
+	        set
+	         { }
+	    }
+				
+				/// <summary>
+		/// Филиал, где доктор работает
+		/// /// </summary>
+	    public LPU_BRANCH LpuBranch {
+			[global::System.Diagnostics.DebuggerHidden]
+	        get
+	         {
+				return null;
+	        }
+			[global::System.Diagnostics.DebuggerHidden]
+	        set
+	         { }
+	    }
+				
+				/// <summary>
+		/// МО, где доктор работает
+		/// /// </summary>
+	    public LPU_MAIN LpuMain {
+			[global::System.Diagnostics.DebuggerHidden]
+	        get
+	         {
+				return null;
+	        }
+			[global::System.Diagnostics.DebuggerHidden]
+	        set
+	         { }
+	    }
+				
+				/// <summary>
+		/// Пользователь!
+		/// /// </summary>
+	    public USERS User {
+			[global::System.Diagnostics.DebuggerHidden]
+	        get
+	         {
+				return null;
+	        }
+			[global::System.Diagnostics.DebuggerHidden]
+	        set
+	         { }
+	    }
+		#endregion
+		#region Статические методы
+		[global::System.Diagnostics.DebuggerHidden]
+		static POST()
+		{
+			StepHelper.Init();
+			{
+	            siaUniqueId = new StepInt(iaUniqueId);
+	            siaPostID = new StepInt(iaPostID);
+	            siaFirstName = new StepInt(iaFirstName);
+	            siaLastName = new StepInt(iaLastName);
+	            siaFatherName = new StepInt(iaFatherName);
+	            sipPostType = new StepInt(ipPostType);
+	            sipSpeciality = new StepInt(ipSpeciality);
+	            sipLpuBranch = new StepInt(ipLpuBranch);
+	            sipLpuMain = new StepInt(ipLpuMain);
+	            silUser = new StepInt(ilUser);
+	            siaFIO = new StepInt(iaFIO);
+			}
+		}
+		#endregion
+		#region Константы объекта
+		#endregion
+	}
+}

@@ -1,0 +1,13 @@
+using System.Data.OleDb;
+using System.Data.Odbc;
+
+namespace RENMETRA.Common
+{
+    public class VfpProvider : Provider<VfpProvider, OleDbConnection, OleDbCommand, OleDbDataReader>
+    {
+        protected override OleDbConnection createConnection(string dataSource)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace RENMETRA.Entities
+{
+    public class EnumHolder : GEst.Entities.BaseEnumHolder
+    {
+    }
+}

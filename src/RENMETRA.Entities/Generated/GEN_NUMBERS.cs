@@ -1,0 +1,88 @@
+using System;
+
+using GEst;
+using GEst.Common;
+using GEst.Common.Fields;
+using GEst.Const;
+using GEst.DB;
+using GEst.Description;
+using GEst.Expression;
+using GEst.Exceptions;
+using GEst.Query;
+
+using RENMETRA.Entities;
+using VCLib.Entities;
+
+namespace RENMETRA.Entities
+{
+    [Serializable]
+	public partial class GEN_NUMBERS : RENMETRADataObject
+	{        
+        #region Kernel
+
+		protected override BaseObject KernelGetObject(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId)
+		{
+			return new GEN_NUMBERS(od, apartment, pkValue, kernelId);
+		}
+
+		protected override BaseObject KernelGetObject()
+		{
+			return new GEN_NUMBERS();
+		}
+
+        #endregion
+
+        #region Поля
+
+		public GuidField GenNumbersID
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get { return (GuidField)ba[iaGenNumbersID]; }
+		}
+		public IntField EntityID
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get { return (IntField)ba[iaEntityID]; }
+		}
+		public StringField NumberName
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get { return (StringField)ba[iaNumberName]; }
+		}
+		public IntField NextNumber
+		{
+			[System.Diagnostics.DebuggerStepThrough]
+			get { return (IntField)ba[iaNextNumber]; }
+		}
+
+        #endregion
+        
+        #region Queries
+
+		public static int GenerateNumber(int entityID, string numberName)
+		{
+			return 0;
+		}
+
+		public static string GenerateFormatNumber(int EntityID, string nameFormat, string displayFormat, params object[] args)
+		{
+			return null;
+		}
+
+		public static System.Collections.ArrayList GetFormatParts(string s, char c)
+		{
+			return null;
+		}
+
+        #endregion        
+        
+        static GEN_NUMBERS()
+        {            
+            siaGenNumbersID = new GEst.Expression.StepInt(iaGenNumbersID);
+            siaEntityID = new GEst.Expression.StepInt(iaEntityID);
+            siaNumberName = new GEst.Expression.StepInt(iaNumberName);
+            siaNextNumber = new GEst.Expression.StepInt(iaNextNumber);
+        }
+
+	}
+}

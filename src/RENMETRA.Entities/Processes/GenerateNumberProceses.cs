@@ -1,0 +1,24 @@
+using VirtualClinic.Entities;
+using GEst.Common;
+using GEst.Expression;
+using GEst.Expression.CommonParser;
+
+namespace RENMETRA.Processes
+{
+    public static class GenerateNumberProceses
+    {
+        public const string Name = "GenerateNumberProcess";
+
+        // Параметры процесса
+        public const string pEntityID = "EntityID";
+        public const string pNumberName = "NumberName";
+
+        /// <summary>
+        ///  Генерация номера по шаблону
+        /// </summary>
+        public static int Run(int entityID, string numberName)
+        {
+                return 0;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RENMETRA.Common
+{
+    public class StyleTypes
+    {
+        public const string Common = "COMMON";
+    }
+}

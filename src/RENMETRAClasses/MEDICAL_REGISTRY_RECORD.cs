@@ -1,0 +1,83 @@
+using System;
+using VCLib.Entities;
+using System.Data.SqlClient;
+using GEst.Entities;
+using GEst.Description;
+using VCLib;
+using GEst.Data;
+using GEst.Common;
+using GEst.Common.Collections;
+using GEst.Common.Fields;
+using GEst.Expression;
+using VCLib.Entities;
+using VCLib.Lingua;
+
+namespace RENMETRA.Entities
+{
+	#region class MEDICAL_REGISTRY_RECORD
+
+	[Serializable]
+	public class MEDICAL_REGISTRY_RECORD : RENMETRA_RECORD
+	{
+		public PATIENT Patient
+		{
+			get
+			{
+				return (PATIENT)GetRelatedParent(ipPatient);
+			}
+			set
+			{
+				SetRelatedParent(ipPatient, value);
+			}
+		}
+
+
+		protected override GEst.Common.BaseObject KernelGetObject()
+		{
+			return KernelFactory.GetObject(InitializeDescription(), this, GetLastValue(), KernelId);
+		}
+		protected override GEst.Common.BaseObject KernelGetObject(GEst.Description.IObjectDescription od, GEst.Common.Apartment apartment, object pkValue, GEst.Common.KernelId kernelId)
+		{
+			return KernelFactory.GetObject(od, apartment, pkValue, kernelId);
+		}
+
+		public MEDICAL_REGISTRY_RECORD() : base() {}
+		protected MEDICAL_REGISTRY_RECORD(string DataName) : base () {}
+		protected MEDICAL_REGISTRY_RECORD(GEst.Description.IObjectDescription od, GEst.Common.Apartment apartment, object pkValue, GEst.Common.KernelId kernelId) : base(od, apartment, pkValue, kernelId) {}
+		protected	MEDICAL_REGISTRY_RECORD(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base (info, context) {}
+
+		public GEst.Common.Collections.ChildList MedicalSymptomes
+		{
+			get
+			{
+				return (GEst.Common.Collections.ChildList)iChild[0];
+			}
+		}
+		public GEst.Common.Collections.ChildList RenmetraRecordDocuments
+		{
+			get
+			{
+				return (GEst.Common.Collections.ChildList)iChild[1];
+			}
+		}
+		static MEDICAL_REGISTRY_RECORD()
+		{
+			sipPatient = new StepInt(ipPatient);
+			sicMedicalSymptomes = new StepInt(icMedicalSymptomes);
+			sicRenmetraRecordDocuments = new StepInt(icRenmetraRecordDocuments);
+			siaQuestionResult = new StepInt(iaQuestionResult);
+		}
+
+
+		protected override void CalculateAttribute(IObjectField of, StepInt step)
+		{
+		}
+
+		public override PathsCollection GetRequiredAttributes(GEst.RequiredAttributeContext context)
+		{
+			PathsCollection ret = new PathsCollection(new BoolExpression(false));
+			return ret;
+		}
+	}
+	#endregion class MEDICAL_REGISTRY_RECORD
+}

@@ -1,0 +1,11 @@
+using System;
+
+using VCLib.Entities;
+
+namespace RENMETRA.Entities
+{
+    [Serializable]
+    public class RENMETRADataObject : VCLibDataObject
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using GEst.Common;
+using GEst.Const;
+using GEst.DB;
+using GEst.Description;
+using GEst.Exceptions;
+using GEst.Expression;
+using GEst.Execution;
+using GEst.JobProcessing;
+using GEst.Misc;
+using RENMETRA;
+using RENMETRA.Entities;
+
+namespace RENMETRA.Processes
+{   
+    public static class GetServerVersionProcess
+    {
+        #region Const
+
+        /// <summary>
+        /// Имя процесса.
+        /// </summary>
+        public const string Name = @"GetServerVersion";
+
+        #endregion
+
+        #region Процессы
+
+        public static string Run()
+        {
+            return null;
+        }
+
+        #endregion
+    }
+}

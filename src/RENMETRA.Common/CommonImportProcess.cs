@@ -6,10 +6,8 @@ using System.Data;
 using GEst;
 using GEst.Expression;
 using GEst.Common;
-using GEst.Db;
 using GEst.Description;
 using GEst.Common.Fields;
-using GEst.Common.Custom;
 using GEst.Common.Collections;
 using GEst.Import;
 using VCLib.Entities;
@@ -23,6 +21,9 @@ namespace RENMETRA.Common
     public class InsertImport<TEntity> : BasePlainImport<TEntity>
         where TEntity : BaseObject
     {
+        public InsertImport(DataTable data) : base(data)
+        {
+        }
         #region protected override void Import(DataRow row)
         /// <summary>
         /// Создать объект по строке и сохранить его
@@ -80,6 +81,14 @@ namespace RENMETRA.Common
     public class UpdateImport<TKey, TEntity> : InsertImport<TEntity>
         where TEntity : GEst.Common.BaseObject
     {
+        public UpdateImport() : base(null)
+        {
+        }
+
+        public UpdateImport(DataTable data) : base(data)
+        {
+        }
+
         #region protected override void Import()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Import()
@@ -217,6 +226,10 @@ namespace RENMETRA.Common
     public sealed class RefreshImport<TKey, TEntity> : UpdateImport<TKey, TEntity>
         where TEntity : GEst.Common.BaseObject
     {
+        public RefreshImport(DataTable data) : base(data)
+        {
+        }
+
         #region protected override void QueryObjects()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void QueryObjects()
@@ -270,6 +283,10 @@ namespace RENMETRA.Common
     public sealed class CustomRefreshImport<TKey, TEntity> : UpdateImport<TKey, TEntity>
         where TEntity : GEst.Common.BaseObject
     {
+        public CustomRefreshImport(DataTable data) : base(data)
+        {
+        }
+
         #region protected override void QueryObjects()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void QueryObjects()

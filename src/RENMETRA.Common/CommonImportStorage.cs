@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using GEst.Base;
 using GEst.Common;
 using GEst.Expression;
-using GEst.Db;
 using GEst.Import;
 
 
@@ -27,23 +25,23 @@ namespace RENMETRA.Common
         /// <summary>
         /// Создать коллекцию объектов с заданным критерием сравнения (keyAttribute)
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public BaseObjectStorage(Step keyAttribute) : base() { m_Apartment = null; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public BaseObjectStorage(Step keyAttribute) : base() { m_Apartment = null; KeyAttribute = keyAttribute; }
         
         
         /// <summary>
         /// Создать коллекцию объектов с заданным критерием сравнения и определенной начальной емкостью
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public BaseObjectStorage(int capacity, Step keyAttribute) : base(capacity) { m_Apartment = null; }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public BaseObjectStorage(int capacity, Step keyAttribute) : base(capacity) { m_Apartment = null; KeyAttribute = keyAttribute; }
         
         /// <summary>
         /// Создать коллекцию объектов с заданным критерием сравнения в заданном контексте
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public BaseObjectStorage(Apartment ap, Step keyAttribute) : base() {m_Apartment = ap;}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public BaseObjectStorage(Apartment ap, Step keyAttribute) : base() {m_Apartment = ap; KeyAttribute = keyAttribute;}
 
         /// <summary>
         /// Создать коллекцию объектов с заданным критерием сравнения и определенной начальной емкостью
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public BaseObjectStorage(int capacity, Apartment ap, Step keyAttribute) : base(capacity) {m_Apartment = ap;}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public BaseObjectStorage(int capacity, Apartment ap, Step keyAttribute) : base(capacity) {m_Apartment = ap; KeyAttribute = keyAttribute;}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]static BaseObjectStorage() {s_MetaObject = GEst.Common.BaseObject.GetObjectDescription (typeof (TEntity).Name);}
 
@@ -174,18 +172,18 @@ namespace RENMETRA.Common
         /// Создать дерево объектов
         /// </summary>
         /// <param name="keyAttribute">Ключ</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TreeBaseObjectStorage(Step keyAttribute) : base() { }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TreeBaseObjectStorage(Step keyAttribute) : base() { KeyAttribute = keyAttribute; }
 
         /// <summary>
         /// Создать дерево объектов
         /// </summary>
         /// <param name="capacity"></param>
         /// <param name="keyAttribute"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TreeBaseObjectStorage(int capacity, Step keyAttribute) : base(capacity) { }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TreeBaseObjectStorage(int capacity, Step keyAttribute) : base(capacity) { KeyAttribute = keyAttribute; }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TreeBaseObjectStorage(Apartment ap, Step keyAttribute) : base() {m_Apartment = ap;}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TreeBaseObjectStorage(Apartment ap, Step keyAttribute) : base() {m_Apartment = ap; KeyAttribute = keyAttribute;}
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TreeBaseObjectStorage(int capacity, Apartment ap, Step keyAttribute) : base(capacity) {m_Apartment = ap;}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TreeBaseObjectStorage(int capacity, Apartment ap, Step keyAttribute) : base(capacity) {m_Apartment = ap; KeyAttribute = keyAttribute;}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]static TreeBaseObjectStorage() {s_MetaObject = GEst.Common.BaseObject.GetObjectDescription (typeof (TEntity).Name);}
 

@@ -3,9 +3,7 @@ using System;
 using GEst.Common;
 using GEst.Expression;
 
-using GEst.Db;
 
-using GEst.Common.Custom;
 using GEst.Common.Fields;
 using GEst.Common.Collections;
 

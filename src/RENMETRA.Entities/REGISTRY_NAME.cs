@@ -2,7 +2,6 @@ using System;
 using GEst;
 using GEst.Common;
 using GEst.Expression;
-using GEst.Common.Custom;
 using GEst.Common.Fields;
 using GEst.Common.Collections;
 using VCLib.Entities;

@@ -4,13 +4,11 @@ using System.Data.SqlClient;
 using GEst.Entities;
 using GEst.Description;
 using VCLib;
-using GEst.Data;
 using GEst.Common;
 using GEst.Common.Collections;
 using GEst.Common.Fields;
 using GEst.Expression;
 using VCLib.Entities;
-using VCLib.Lingua;
 
 namespace RENMETRA.Entities
 {
@@ -19,6 +17,19 @@ namespace RENMETRA.Entities
 	[Serializable]
 	public class MEDICAL_REGISTRY_RECORD : RENMETRA_RECORD
 	{
+		// Недостающие объявления: описание сущности, индексы узлов и шаги
+		static readonly MetaObject od = new MetaObject(typeof(MEDICAL_REGISTRY_RECORD), 116, "Записи медицинского реестра", MetaObject.Of(typeof(RENMETRA_RECORD)),
+			NodeDescription.Parent("Patient", "PATIENT"),
+			NodeDescription.Child("MedicalSymptomes", "MEDICAL_SYMPTOM_RESULT", "MedicalRegistryRecord"),
+			NodeDescription.Child("RenmetraRecordDocuments", "RENMETRA_RECORD_DOCUMENT", "MedicalRegistryRecord"),
+			NodeDescription.Attr("QuestionResult", typeof(StringField)));
+
+		protected static int ipPatient = od.IndexOf("Patient"),
+			icMedicalSymptomes = od.IndexOf("MedicalSymptomes"),
+			icRenmetraRecordDocuments = od.IndexOf("RenmetraRecordDocuments"),
+			iaQuestionResult = od.IndexOf("QuestionResult");
+		protected static StepInt sipPatient, sicMedicalSymptomes, sicRenmetraRecordDocuments, siaQuestionResult;
+
 		public PATIENT Patient
 		{
 			get

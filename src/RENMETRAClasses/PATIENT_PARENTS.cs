@@ -4,13 +4,11 @@ using System.Data.SqlClient;
 using GEst.Entities;
 using GEst.Description;
 using VCLib;
-using GEst.Data;
 using GEst.Common;
 using GEst.Common.Collections;
 using GEst.Common.Fields;
 using GEst.Expression;
 using VCLib.Entities;
-using VCLib.Lingua;
 
 
 
@@ -21,6 +19,29 @@ namespace RENMETRA.Entities
     [Serializable]
     public class PATIENT_PARENTS : RENMETRADataObject
     {
+        // Недостающие объявления: описание сущности, индексы узлов и шаги
+        static readonly MetaObject od = new MetaObject(typeof(PATIENT_PARENTS), 128, "Родители пациентов", null,
+            NodeDescription.Key("PatientParentsID", typeof(GuidField)),
+            NodeDescription.Attr("FirstName", typeof(StringField)),
+            NodeDescription.Attr("LastName", typeof(StringField)),
+            NodeDescription.Attr("FatherName", typeof(StringField)),
+            NodeDescription.Attr("Birthday", typeof(DateTimeField)),
+            NodeDescription.Attr("MobilePhone", typeof(StringField)),
+            NodeDescription.Attr("Email", typeof(StringField)),
+            NodeDescription.Parent("Filiation", "ENUMS"),
+            NodeDescription.Parent("Patient", "PATIENT"));
+
+        protected static int iaPatientParentsID = od.IndexOf("PatientParentsID"),
+            iaFirstName = od.IndexOf("FirstName"),
+            iaLastName = od.IndexOf("LastName"),
+            iaFatherName = od.IndexOf("FatherName"),
+            iaBirthday = od.IndexOf("Birthday"),
+            iaMobilePhone = od.IndexOf("MobilePhone"),
+            iaEmail = od.IndexOf("Email"),
+            ipFiliation = od.IndexOf("Filiation"),
+            ipPatient = od.IndexOf("Patient");
+        protected static StepInt siaPatientParentsID, siaFirstName, siaLastName, siaFatherName, siaBirthday, siaMobilePhone, siaEmail, sipFiliation, sipPatient;
+
         protected override GEst.Common.BaseObject KernelGetObject()
         {
             return KernelFactory.GetObject(InitializeDescription(), this, GetLastValue(), KernelId);

@@ -4,13 +4,11 @@ using System.Data.SqlClient;
 using GEst.Entities;
 using GEst.Description;
 using VCLib;
-using GEst.Data;
 using GEst.Common;
 using GEst.Common.Collections;
 using GEst.Common.Fields;
 using GEst.Expression;
 using VCLib.Entities;
-using VCLib.Lingua;
 
 
 
@@ -21,6 +19,23 @@ namespace RENMETRA.Entities
     [Serializable]
     public class PHONE_NUMBER : RENMETRADataObject
     {
+        // Недостающие объявления: описание сущности, индексы узлов и шаги
+        static readonly MetaObject od = new MetaObject(typeof(PHONE_NUMBER), 130, "Телефоны", null,
+            NodeDescription.Key("PhoneNumberID", typeof(GuidField)),
+            NodeDescription.Attr("Number", typeof(StringField)),
+            NodeDescription.Attr("AddedDate", typeof(DateTimeField)),
+            NodeDescription.Choice("PhoneType"),
+            NodeDescription.Choice("AddedBy"),
+            NodeDescription.Parent("Patient", "PATIENT"));
+
+        protected static int iaPhoneNumberID = od.IndexOf("PhoneNumberID"),
+            iaNumber = od.IndexOf("Number"),
+            iaAddedDate = od.IndexOf("AddedDate"),
+            ichPhoneType = od.IndexOf("PhoneType"),
+            ichAddedBy = od.IndexOf("AddedBy"),
+            ipPatient = od.IndexOf("Patient");
+        protected static StepInt siaPhoneNumberID, siaNumber, siaAddedDate, sichPhoneType, sichAddedBy, sipPatient;
+
         protected override GEst.Common.BaseObject KernelGetObject()
         {
             return KernelFactory.GetObject(InitializeDescription(), this, GetLastValue(), KernelId);

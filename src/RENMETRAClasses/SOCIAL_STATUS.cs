@@ -4,13 +4,11 @@ using System.Data.SqlClient;
 using GEst.Entities;
 using GEst.Description;
 using VCLib;
-using GEst.Data;
 using GEst.Common;
 using GEst.Common.Collections;
 using GEst.Common.Fields;
 using GEst.Expression;
 using VCLib.Entities;
-using VCLib.Lingua;
 
 
 
@@ -21,6 +19,21 @@ namespace RENMETRA.Entities
     [Serializable]
     public class SOCIAL_STATUS : RENMETRADataObject
     {
+        // Недостающие объявления: описание сущности, индексы узлов и шаги
+        static readonly MetaObject od = new MetaObject(typeof(SOCIAL_STATUS), 143, "Социальные статусы", null,
+            NodeDescription.Key("SocialStatusID", typeof(GuidField)),
+            NodeDescription.Attr("Code", typeof(StringField)),
+            NodeDescription.Attr("Name", typeof(StringField)),
+            NodeDescription.Attr("Actual", typeof(BoolField)),
+            NodeDescription.Attr("TFomsCode", typeof(IntField)));
+
+        protected static int iaSocialStatusID = od.IndexOf("SocialStatusID"),
+            iaCode = od.IndexOf("Code"),
+            iaName = od.IndexOf("Name"),
+            iaActual = od.IndexOf("Actual"),
+            iaTFomsCode = od.IndexOf("TFomsCode");
+        protected static StepInt siaSocialStatusID, siaCode, siaName, siaActual, siaTFomsCode;
+
         protected override GEst.Common.BaseObject KernelGetObject()
         {
             return KernelFactory.GetObject(InitializeDescription(), this, GetLastValue(), KernelId);

@@ -4,13 +4,11 @@ using System.Data.SqlClient;
 using GEst.Entities;
 using GEst.Description;
 using VCLib;
-using GEst.Data;
 using GEst.Common;
 using GEst.Common.Collections;
 using GEst.Common.Fields;
 using GEst.Expression;
 using VCLib.Entities;
-using VCLib.Lingua;
 
 
 
@@ -21,6 +19,21 @@ namespace RENMETRA.Entities
     [Serializable]
     public class WORKPLACE : RENMETRADataObject
     {
+        // Недостающие объявления: описание сущности, индексы узлов и шаги
+        static readonly MetaObject od = new MetaObject(typeof(WORKPLACE), 150, "Места работы", null,
+            NodeDescription.Key("WorkplaceID", typeof(GuidField)),
+            NodeDescription.Attr("Code", typeof(StringField)),
+            NodeDescription.Attr("Name", typeof(StringField)),
+            NodeDescription.Attr("Address", typeof(StringField)),
+            NodeDescription.Parent("WorkplaceBranch", "WORKPLACE_BRANCH"));
+
+        protected static int iaWorkplaceID = od.IndexOf("WorkplaceID"),
+            iaCode = od.IndexOf("Code"),
+            iaName = od.IndexOf("Name"),
+            iaAddress = od.IndexOf("Address"),
+            ipWorkplaceBranch = od.IndexOf("WorkplaceBranch");
+        protected static StepInt siaWorkplaceID, siaCode, siaName, siaAddress, sipWorkplaceBranch;
+
         protected override GEst.Common.BaseObject KernelGetObject()
         {
             return KernelFactory.GetObject(InitializeDescription(), this, GetLastValue(), KernelId);

@@ -4,13 +4,11 @@ using System.Data.SqlClient;
 using GEst.Entities;
 using GEst.Description;
 using VCLib;
-using GEst.Data;
 using GEst.Common;
 using GEst.Common.Collections;
 using GEst.Common.Fields;
 using GEst.Expression;
 using VCLib.Entities;
-using VCLib.Lingua;
 
 
 
@@ -21,6 +19,17 @@ namespace RENMETRA.Entities
     [Serializable]
     public class WORKPLACE_BRANCH : RENMETRADataObject
     {
+        // Недостающие объявления: описание сущности, индексы узлов и шаги
+        static readonly MetaObject od = new MetaObject(typeof(WORKPLACE_BRANCH), 151, "Отрасли мест работы", null,
+            NodeDescription.Key("WorkplaceBranchID", typeof(GuidField)),
+            NodeDescription.Attr("Name", typeof(StringField)),
+            NodeDescription.Attr("Code", typeof(StringField)));
+
+        protected static int iaWorkplaceBranchID = od.IndexOf("WorkplaceBranchID"),
+            iaName = od.IndexOf("Name"),
+            iaCode = od.IndexOf("Code");
+        protected static StepInt siaWorkplaceBranchID, siaName, siaCode;
+
         protected override GEst.Common.BaseObject KernelGetObject()
         {
             return KernelFactory.GetObject(InitializeDescription(), this, GetLastValue(), KernelId);

@@ -6,6 +6,10 @@ namespace RENMETRA.Common
     public sealed class CustomInsertImport<TKey, TEntity> : UpdateImport<TKey, TEntity>
         where TEntity : BaseObject
     {
+        public CustomInsertImport(DataTable data) : base(data)
+        {
+        }
+
         protected override void QueryObjects()
         {
         }

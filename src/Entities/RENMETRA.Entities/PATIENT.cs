@@ -6,8 +6,6 @@ using GEst.Common;
 using GEst.Common.Collections;
 using GEst.Common.Fields;
 using GEst.Description;
-using GEst.Manager;
-using GEst.Data;
 using GEst.Expression;
 using GEst;
 

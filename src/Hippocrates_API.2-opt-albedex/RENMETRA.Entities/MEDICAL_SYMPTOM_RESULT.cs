@@ -249,9 +249,24 @@ namespace RENMETRA.Entities
 		
 		protected override void CalculateAttribute(GEst.Common.IObjectField of, GEst.Expression.StepInt step)
 		{
-			if (Equals(step, siaValueCalculate)) {iaValueCalculate(step); return;}
+			if (Equals(step, siaValueCalculate)) {CalculateValue(step); return;}
 		}
 		
+		/// <summary>
+		/// Вычисляемое значение: значение результата по типу атрибута
+		/// </summary>
+		void CalculateValue(GEst.Expression.StepInt step)
+		{
+			object value;
+			switch ((string)AttributeType.Value)
+			{
+				case "Numeric": value = ValueFloat.Value; break;
+				case "Date": value = ValueDateTime.Value; break;
+				default: value = ValueString.Value; break;
+			}
+			((StringField)GetField(step.i)).SetValue(value, CheckModifedOption.Change);
+		}
+
 		protected override void Initialize()
 		{
 			base.Initialize();

@@ -38,9 +38,7 @@ namespace RENMETRA.Common
 
                 if (saveControl != null)
                 {
-                    saveControl.Save();
-                    
-                    result.SaveResult = (SaveResult)(saveControl.SaveResult);
+                    saveControl.Flush(this.collector);
                 }
 
                 this.collector.LogWriter.WriteLine();
@@ -69,14 +67,10 @@ namespace RENMETRA.Common
         {
             if (saveControl==null)
             {
-                DataSets.Sets.ObjectsDataSet oDS = new DataSets.Sets.ObjectsDataSet();
-                saveControl = new BaseSaveControl(oDS);
-                saveControl.Configuration.DoAfterUpdate = false;
-                saveControl.Configuration.DoDispose = false;
-                saveControl.Configuration.DoReloadRelatedData = false;
+                saveControl = (BaseSaveControl)TransactionSaveControl.Current ?? new SaveControl();
             }
 
-            saveControl[bo.ServerItemKey.EntityID].AddItems(bo);
+            saveControl.AddObject(bo);
         }
 
         protected void HandleError(Exception ex)

@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using GEst.Common;
+using GEst.Description;
 using GEst.Expression;
-using VirtualClinic.Entities;
-using VirtualClinic.Entities.CommonParser;
+using GEst.Import;
 
 namespace RENMETRA.Common
 {
@@ -13,6 +14,18 @@ namespace RENMETRA.Common
         protected DataTable data;
         protected List<LinkItem> _links;
         protected PathsCollection _steps;
+
+        /// <summary>Объект, созданный для текущей строки</summary>
+        protected TEntity current;
+        /// <summary>Хранилище загруженных объектов</summary>
+        protected object ObjectStorage;
+        /// <summary>Профилирование (выключено)</summary>
+        protected bool prf = false;
+        protected string sLogPref = "";
+        /// <summary>Обрабатывать обе стороны файла импорта</summary>
+        protected bool ProcessBothSides = false;
+        /// <summary>Код листа импорта</summary>
+        protected int ImportCode = 0;
         
         protected abstract void Import(DataRow row);
 
@@ -22,6 +35,12 @@ namespace RENMETRA.Common
         }
 
         protected override void Import()
+        {
+            ImportData();
+        }
+
+        /// <summary>Импорт всех строк источника</summary>
+        protected void ImportData()
         {
             foreach (DataRow row in data.Rows)
             {
@@ -46,6 +65,58 @@ namespace RENMETRA.Common
         }
 
         protected void PrepareLinkItem(LinkItem item)
+        {
+        }
+
+        /// <summary>Обновление данных после импорта строк</summary>
+        protected virtual void UpdateData()
+        {
+        }
+
+        /// <summary>Источник строк импорта</summary>
+        protected BasePlainImport<TEntity> ObjectSource
+        {
+            get { return this; }
+        }
+
+        public DataTable Data
+        {
+            get { return data; }
+        }
+
+        /// <summary>Есть ли строки в источнике</summary>
+        public bool SideExists(bool bothSides)
+        {
+            return data != null && data.Rows.Count > 0;
+        }
+
+        /// <summary>Журнал ошибок импорта</summary>
+        protected TextWriter ImportError
+        {
+            get { return logWriter ?? TextWriter.Null; }
+        }
+
+        protected TEntity CreateObject()
+        {
+            current = (TEntity)(object)ObjectDesc.NewAPObject(null);
+            return current;
+        }
+
+        protected TEntity GetObject()
+        {
+            return current;
+        }
+
+        protected KeyField GetKeyField(DataRow row)
+        {
+            return null;
+        }
+
+        protected void FillFieldValue(DataRow row, BaseObject bo, IUniversalNodeDescription fd)
+        {
+        }
+
+        protected void FillValuesValue(DataRow row, BaseObject bo, IValueTableNodeDescription fd)
         {
         }
     }

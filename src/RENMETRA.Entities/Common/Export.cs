@@ -29,6 +29,11 @@ namespace RENMETRA.Common
         public event InsertedDelegate OnInserted;
     }
 
+    /// <summary>
+    /// Строка объекта записана в таблицу
+    /// </summary>
+    public delegate void InsertedDelegate(Table table, GEst.Common.BaseObject bo);
+
     [Serializable]
     public class ExportResult
     {

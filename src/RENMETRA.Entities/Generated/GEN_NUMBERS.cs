@@ -3,12 +3,9 @@ using System;
 using GEst;
 using GEst.Common;
 using GEst.Common.Fields;
-using GEst.Const;
-using GEst.DB;
 using GEst.Description;
 using GEst.Expression;
 using GEst.Exceptions;
-using GEst.Query;
 
 using RENMETRA.Entities;
 using VCLib.Entities;

@@ -1,7 +1,5 @@
-using VirtualClinic.Entities;
 using GEst.Common;
 using GEst.Expression;
-using GEst.Expression.CommonParser;
 
 namespace RENMETRA.Processes
 {

@@ -2,7 +2,6 @@ using System;
 using GEst.Common;
 using GEst.Expression;
 using GEst.Common.Fields;
-using GEst.Common.Dataset;
 using GEst.Common.Collections;
 
 namespace RENMETRA.Entities

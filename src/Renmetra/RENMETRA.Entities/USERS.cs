@@ -2,13 +2,10 @@ using System;
 using GEst.Common;
 using GEst.Expression;
 using GEst.Common.Fields;
-using GEst.Common.Dataset;
 using GEst.Common.Collections;
-using GEst.Common.Security;
 using GEst.Entities;
 using GEst.Exceptions;
 using VCLib.Entities;
-using GEst.Description.Configuration;
 
 namespace RENMETRA.Entities
 {

@@ -1,9 +1,9 @@
 namespace RENMETRA.Entities
 {
   using System;
-  using VCLib.DBLib;
   using GEst.Description;
   using GEst.Expression;
+  using GEst;
   using GEst.Common;
   using GEst.Common.Fields;
 
@@ -54,7 +54,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (GuidField) " ";
+        return (GuidField) GetField(iaAddressID);
       }
     }
     
@@ -66,7 +66,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaHouse);
       }
     }
     
@@ -78,7 +78,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaBlock);
       }
     }
     
@@ -90,7 +90,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaFlat);
       }
     }
     
@@ -102,7 +102,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaZIPCode);
       }
     }
     
@@ -114,7 +114,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaFreeAddressString);
       }
     }
 
@@ -126,7 +126,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get
       {
-        return (ChoiceField)"";
+        return (ChoiceField) GetField(ichLocation);
       }
     }    
 

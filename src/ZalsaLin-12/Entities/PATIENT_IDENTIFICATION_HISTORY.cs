@@ -1,7 +1,6 @@
 namespace RENMETRA.Entities
 {
   using System;
-  using VCLib.DBLib;
   using GEst.Description;
   using GEst.Expression;
   using GEst.Common;
@@ -54,7 +53,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (GuidField) " ";
+        return (GuidField) GetField(iaPatientIdentificationHistoryID);
       }
     }
     
@@ -66,7 +65,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaFirstName);
       }
     }
     
@@ -78,7 +77,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaLastName);
       }
     }
     
@@ -90,7 +89,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaFatherName);
       }
     }
     
@@ -102,7 +101,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (DateTimeField) " ";
+        return (DateTimeField) GetField(iaBirthday);
       }
     }
     
@@ -114,7 +113,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaInn);
       }
     }
     
@@ -126,7 +125,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaSnils);
       }
     }
     
@@ -138,7 +137,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (DateTimeField) " ";
+        return (DateTimeField) GetField(iaChangeDate);
       }
     }
     
@@ -150,7 +149,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (IntField) " ";
+        return (IntField) GetField(iaIndexI);
       }
     }
     
@@ -162,7 +161,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (BoolField) " ";
+        return (BoolField) GetField(iaStatusRefuznik);
       }
     }
     
@@ -174,7 +173,7 @@ namespace RENMETRA.Entities
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (ChoiceField) " ";
+        return (ChoiceField) GetField(ichSex);
       }
     }
     #endregion

@@ -1,7 +1,6 @@
 namespace RENMETRA.Entities
 {
 using System;
-using VCLib.DBLib;
 using GEst.Description;
 using GEst.Expression;
 using GEst.Common;
@@ -66,7 +65,7 @@ public partial class PATIENT_JOB : RENMETRADataObject
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (GuidField) " ";
+        return (GuidField) GetField(iaPatientJobID);
       }
     }
     
@@ -78,7 +77,7 @@ public partial class PATIENT_JOB : RENMETRADataObject
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaWorkPlace);
       }
     }
     
@@ -90,7 +89,7 @@ public partial class PATIENT_JOB : RENMETRADataObject
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaOccupation);
       }
     }
     
@@ -102,7 +101,7 @@ public partial class PATIENT_JOB : RENMETRADataObject
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (DateTimeField) " ";
+        return (DateTimeField) GetField(iaBeginDate);
       }
     }
     
@@ -114,7 +113,7 @@ public partial class PATIENT_JOB : RENMETRADataObject
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaDivision);
       }
     }
     
@@ -126,7 +125,7 @@ public partial class PATIENT_JOB : RENMETRADataObject
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (StringField) " ";
+        return (StringField) GetField(iaAddress);
       }
     }
     
@@ -138,7 +137,7 @@ public partial class PATIENT_JOB : RENMETRADataObject
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (DateTimeField) " ";
+        return (DateTimeField) GetField(iaEndDate);
       }
     }
     
@@ -150,7 +149,7 @@ public partial class PATIENT_JOB : RENMETRADataObject
       [System.Diagnostics.DebuggerStepThrough()]
       get 
       { 
-        return (BoolField) " ";
+        return (BoolField) GetField(iaCollaborationWork);
       }
     }
 
@@ -162,7 +161,7 @@ public partial class PATIENT_JOB : RENMETRADataObject
       [System.Diagnostics.DebuggerStepThrough()]
       get
       {
-        return (ChoiceField)"";
+        return (ChoiceField) GetField(ichJobType);
       }
     }    
 
@@ -174,7 +173,7 @@ public partial class PATIENT_JOB : RENMETRADataObject
       [System.Diagnostics.DebuggerStepThrough()]
       get
       {
-        return (ChoiceField)"";
+        return (ChoiceField) GetField(ichDivisionType);
       }
     }    
     #endregion

@@ -3,7 +3,6 @@ using GEst.Common;
 using GEst.Entities;
 using GEst.Expression;
 using GEst.Common.Fields;
-using GEst.Common.Dataset;
 using GEst.Common.Collections;
 
 namespace RENMETRA.Entities

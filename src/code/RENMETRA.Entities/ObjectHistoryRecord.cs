@@ -3,20 +3,13 @@ using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using VCLib.Entities;
 using VCLib.Drawing;
-using VCLib.DAL;
 using VCLib.Misc;
 using GEst;
-using GEst.Const;
 using GEst.Common;
 using GEst.Common.Fields;
-using GEst.Common.Forms;
 using GEst.Description;
-using GEst.DB;
 using GEst.Exceptions;
 using GEst.Expression;
-using GEst.Forms;
-using GEst.Misc;
-using GEst.Query;
 
 namespace RENMETRA.Entities
 {

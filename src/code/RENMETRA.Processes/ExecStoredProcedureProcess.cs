@@ -2,14 +2,9 @@ using System.Collections;
 using System.Collections.Generic;
 using GEst;
 using GEst.Common;
-using GEst.Const;
-using GEst.DB;
 using GEst.Description;
 using GEst.Exceptions;
 using GEst.Expression;
-using GEst.Execution;
-using GEst.JobProcessing;
-using GEst.Misc;
 
 namespace RENMETRA.Processes
 {   

@@ -1,12 +1,7 @@
 using GEst.Common;
-using GEst.Const;
-using GEst.DB;
 using GEst.Description;
 using GEst.Exceptions;
 using GEst.Expression;
-using GEst.Execution;
-using GEst.JobProcessing;
-using GEst.Misc;
 using RENMETRA;
 using RENMETRA.Entities;
 

@@ -2,12 +2,8 @@ using System;
 
 using GEst;
 using GEst.Common;
-using GEst.Const;
-using GEst.DB;
 using GEst.Description;
 using GEst.Exceptions;
-using GEst.JobProcessing;
-using GEst.Misc;
 using RENMETRA.Entities;
 using VCLib.Entities;
 

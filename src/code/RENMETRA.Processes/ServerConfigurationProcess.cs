@@ -1,5 +1,4 @@
 using GEst.Expression;
-using GEst.JobProcessing;
 
 namespace RENMETRA.Processes
 {   

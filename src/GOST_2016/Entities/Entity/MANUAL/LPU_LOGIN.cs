@@ -2,10 +2,7 @@ using System;
 using System.Data.SqlTypes;
 using GEst.Expression;
 using GEst.Common;
-using GEst.Attributes;
-using GEst.Attributes.Validations;
 using GEst.Description;
-using GEst.Collections;
 using GEst.Common.Fields;
 using GEst.Entities;
 

@@ -2,15 +2,12 @@ using System;
 
 
 
+using GEst;
 using GEst.Common;
 using GEst.Common.Collections;
 using GEst.Common.Fields;
 using GEst.Description;
-using Lib.GEstGlobals;
 using GEst.Expression;
-using GEst.Lib.DES;
-using GEst.Util;
-using RENMETRA.Globals;
 using RENMETRA.Entities;
 using RENMETRA.Descriptions.Entities;
 

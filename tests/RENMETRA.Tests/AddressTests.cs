@@ -1,0 +1,28 @@
+using System.Linq;
+using RENMETRA.Entities;
+using Xunit;
+
+namespace RENMETRA.Tests
+{
+    public class AddressTests
+    {
+        [Fact]
+        public void CityReferencesUpAndDistrictsDown()
+        {
+            COUNTRY country = new COUNTRY();
+            country.Name.Value = "РОССИЯ";
+            REGION region = new REGION();
+            region.Country = country;
+            CITY city = new CITY();
+            city.Region = region;
+            city.Save();
+            POLITICAL_DISTRICT district = new POLITICAL_DISTRICT();
+            district.Name.Value = "Вахитовский";
+            district.City = city;
+            district.Save();
+
+            Assert.Equal("РОССИЯ", city.Region.Country.Name.Value);
+            Assert.Equal("Вахитовский", ((POLITICAL_DISTRICT)city.PoliticalDistricts.Single()).Name.Value);
+        }
+    }
+}

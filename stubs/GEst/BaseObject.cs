@@ -217,6 +217,12 @@ namespace GEst.Common
             return od.NewAPObject(Apartment);
         }
 
+        /// <summary>Ошибки проверки объекта (null — ошибок нет)</summary>
+        public ValidateErrorsCollection Validate()
+        {
+            return InternalValidate();
+        }
+
         /// <summary>Проверяет и сохраняет объект в ядре</summary>
         public void Save()
         {

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Text;
 
 namespace GEst
 {
@@ -20,15 +19,11 @@ namespace GEst
 
     public class ProfileLog
     {
-        readonly StringBuilder text = new StringBuilder();
-
-        public string Text { get { return text.ToString(); } }
-
-        /// <summary>Пишет строку в журнал, если профилирование включено, и очищает её</summary>
+        /// <summary>Пишет строку в трассировку, если профилирование включено</summary>
         public void WriteAndClear(string line)
         {
             if (MethodProfiler.Enabled && !string.IsNullOrEmpty(line))
-                text.AppendLine(line);
+                Trace.WriteLine(line);
         }
     }
 

@@ -1,10 +1,13 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using GEst;
 using GEst.Common;
 using GEst.Description;
 using GEst.Exceptions;
 using GEst.Expression;
+using RENMETRA.Common;
 
 namespace RENMETRA.Processes
 {   
@@ -29,6 +32,7 @@ namespace RENMETRA.Processes
 
         public static void Run(string spName, IDictionary parameters)
         {
+            ProcessLifetimeManager.RunProcess(Create(spName, parameters));
         }
 
         /// <summary>
@@ -36,7 +40,7 @@ namespace RENMETRA.Processes
         /// </summary>
         public static Process Create(string spName, IDictionary parameters)
         {
-            return null;
+            return Create(spName, null, parameters);
         }
 
         /// <summary>
@@ -44,9 +48,36 @@ namespace RENMETRA.Processes
         /// </summary>
         public static Process Create(string spName, BaseObject bo, IDictionary parameters)
         {
-            return null;
+            Process process = new Process(Name, bo, parameters);
+            process.Parameters[ParamSPName] = spName;
+            return process;
         }
 
         #endregion
+
+        static ExecStoredProcedureProcess()
+        {
+            ProcessLifetimeManager.Register(Name, new ExecStoredProcedureHandler());
+        }
+    }
+
+    /// <summary>
+    ///  Обработчик процесса: выполняет хранимую процедуру с параметрами процесса на SQL-сервере (VCSQLServer)
+    /// </summary>
+    public class ExecStoredProcedureHandler : BaseProcessHandler
+    {
+        public override void Prepare(Process process, ProcessOutput processOutput)
+        {
+            using (SqlConnection connection = new SqlConnection(ImportConfiguration.VCSQLServer))
+            using (SqlCommand command = new SqlCommand((string)process.Parameters[ExecStoredProcedureProcess.ParamSPName], connection))
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                foreach (DictionaryEntry p in process.Parameters)
+                    if ((string)p.Key != ExecStoredProcedureProcess.ParamSPName)
+                        command.Parameters.AddWithValue((string)p.Key, p.Value);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
     }
 }

@@ -1,5 +1,11 @@
 using System;
+using System.Configuration;
+using GEst.Common;
+using GEst.Common.Collections;
+using GEst.Expression;
+using RENMETRA.Common;
 using RENMETRA.Entities;
+using RENMETRA.Processes;
 
 namespace RENMETRA.Entities
 {
@@ -19,85 +25,122 @@ namespace RENMETRA.Entities
         private static string _centralJournalIp;
         private static object _currentPost = SyncRoot;
 
+        // Первый сохранённый объект сущности, подходящий под условие
+        private static BaseObject SelectFirst(string entity, ILexem condition)
+        {
+            BaseObjectList list = new Query(entity, condition).Execute();
+            return list.Count == 0 ? null : list[0];
+        }
+
         public static LPU_BRANCH Branch
         {
             get
             {
-                return null;
+                return CurrentPost == null ? null : CurrentPost.LpuBranch;
             }
         }
         public static LPU_MAIN LpuMain
         {
             get
             {
-                return null;
+                return (LPU_MAIN)SelectFirst("LPU_MAIN", new EqualLexem("Code", Convert.ToString(ServerConfigurationProcess.Run(ServerConfigurationProcess.LPU))));
             }
         }
         public static CITY DefaultCity
         {
             get
             {
-                return null;
+                return (CITY)SelectFirst("CITY", new EqualLexem("Code", AdrConsts.KazanCityCode));
             }
         }
         public static REGION DefaultRegion
         {
             get
             {
-                return null;
+                if (_region == SyncRoot)
+                    _region = SelectFirst("REGION", new EqualLexem("Name", AdrConsts.TatarstanRegionName));
+                return (REGION)_region;
             }
         }
         public static STREET DefaultStreet
         {
             get
             {
+                string name = ConfigurationManager.AppSettings["DefaultStreet"];
+                if (string.IsNullOrEmpty(name) || DefaultCity == null)
+                    return null;
+                foreach (STREET street in DefaultCity.Streets)
+                    if (name.Equals(street.Name.Value))
+                        return street;
                 return null;
             }
         }
         public static DateTime GetDateTime()
         {
-            return new DateTime();
+            // Время сервера берётся один раз, дальше к нему прибавляется прошедшее время
+            if (_currentDateTicks == 0)
+            {
+                _currentDateTime = (DateTime)ServerConfigurationProcess.Run(ServerConfigurationProcess.GetDateTime);
+                _currentDateTicks = DateTime.UtcNow.Ticks;
+            }
+            return _currentDateTime.AddTicks(DateTime.UtcNow.Ticks - _currentDateTicks);
         }
         public static bool Territorial
         {
             get
             {
-                return true;
+                if (_territorial == SyncRoot)
+                    _territorial = ServerConfigurationProcess.Run(ServerConfigurationProcess.Territorial);
+                return (bool)_territorial;
             }
         }
         public static USERS CurrentUser
         {
             get
             {
-                return null;
+                if (_currentUser == SyncRoot)
+                    _currentUser = SelectFirst("USERS", new EqualLexem("Login", LoginManager.CurrentLogin));
+                return (USERS)_currentUser;
             }
         }
         public static POST CurrentPost
         {
             get
             {
-                return null;
+                if (_currentPost == SyncRoot)
+                    _currentPost = CurrentUser == null ? null : CurrentUser.Post;
+                return (POST)_currentPost;
             }
         }
         public static bool BirthplaceRequired
         {
             get
             {
-                return true;
+                // Не задана — true
+                if (_patientRequired == null)
+                {
+                    bool value;
+                    _patientRequired = bool.TryParse(ConfigurationManager.AppSettings["BirthplaceRequired"], out value) ? value : true;
+                }
+                return (bool)_patientRequired;
             }
         }
         public static string CentralServerIP
         {
             get
             {
-                return null;
+                if (_centralJournalIp == null)
+                    _centralJournalIp = ConfigurationManager.AppSettings["CentralServerIP"];
+                return _centralJournalIp;
             }
         }
         public static bool CustomTerr
         {
             get
             {
-                return true;
+                if (!(_customTerr is bool))
+                    _customTerr = ServerConfigurationProcess.Run(ServerConfigurationProcess.CustomTerr);
+                return (bool)_customTerr;
             }
         }
     }

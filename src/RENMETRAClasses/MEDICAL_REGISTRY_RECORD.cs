@@ -61,14 +61,14 @@ namespace RENMETRA.Entities
 		{
 			get
 			{
-				return (GEst.Common.Collections.ChildList)iChild[0];
+				return (GEst.Common.Collections.ChildList)iChild[icMedicalSymptomes];
 			}
 		}
 		public GEst.Common.Collections.ChildList RenmetraRecordDocuments
 		{
 			get
 			{
-				return (GEst.Common.Collections.ChildList)iChild[1];
+				return (GEst.Common.Collections.ChildList)iChild[icRenmetraRecordDocuments];
 			}
 		}
 		static MEDICAL_REGISTRY_RECORD()

@@ -1,4 +1,5 @@
 using System.Linq;
+using GEst.Expression;
 using RENMETRA.Entities;
 using Xunit;
 
@@ -23,6 +24,24 @@ namespace RENMETRA.Tests
 
             Assert.Equal("РОССИЯ", city.Region.Country.Name.Value);
             Assert.Equal("Вахитовский", ((POLITICAL_DISTRICT)city.PoliticalDistricts.Single()).Name.Value);
+        }
+
+        [Fact]
+        public void StreetsListedUnderTheirCityAndAddressReachesThem()
+        {
+            CITY city = new CITY();
+            city.Name.Value = "Elabuga";
+            city.Save();
+            STREET street = new STREET();
+            street.Name.Value = "Mira";
+            street.City = city;
+            street.Save();
+            ADDRESS address = new ADDRESS();
+            address.Street = street;
+            address.House.Value = "5";
+
+            Assert.Same(street, city.Streets.Single());
+            Assert.Equal("Elabuga", new Lexem("Street.City.Name").Value(address));
         }
     }
 }

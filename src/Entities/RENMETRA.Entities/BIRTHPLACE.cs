@@ -24,14 +24,14 @@ namespace RENMETRA.Entities
         {
             get
             {
-                return null;
+                return (GuidField)this.DirectGetField(iaBirthplaceID);
             }
         }
         public StringField Name
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaName);
             }
         }
         static BIRTHPLACE()

@@ -26,166 +26,170 @@ namespace RENMETRA.Entities
         {
             get
             {
-                return null;
+                return (GuidField)this.DirectGetField(iaPatientID);
             }
         }
         public StringField FirstName
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaFirstName);
             }
         }
         public StringField LastName
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaLastName);
             }
         }
         public StringField FatherName
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaFatherName);
             }
         }
         public StringField FIO
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iacFIO);
             }
         }
         public DateTimeField Birthday
         {
             get
             {
-                return null;
+                return (DateTimeField)this.DirectGetField(iaBirthday);
             }
         }
         public StringField UniqueId
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaUniqueId);
             }
         }
         public ImageField Photo
         {
             get
             {
-                return null;
+                return (ImageField)this.DirectGetField(iaPhoto);
             }
         }
         public StringField Inn
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaInn);
             }
         }
         public StringField Snils
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaSnils);
             }
         }
         public BoolField Isrefusenik
         {
             get
             {
-                return null;
+                return (BoolField)this.DirectGetField(iaIsrefusenik);
             }
         }
         public ChoiceField Sex
         {
             get
             {
-                return null;
+                return (ChoiceField)this.DirectGetField(ichSex);
             }
         }
         public SOCIAL_STATUS SocialStatus
         {
             get
             {
-                return null;
+                return (SOCIAL_STATUS)this.DirectGetParent(sipSocialStatus.i);
             }
             set
             {
+                this.DirectSetParentIDAndObject(sipSocialStatus.i, value);
             }
         }
         public PATIENT_ADDRESS AddressReal
         {
             get
             {
-                return null;
+                return (PATIENT_ADDRESS)this.DirectGetParent(sipAddressReal.i);
             }
             set
             {
+                this.DirectSetParentIDAndObject(sipAddressReal.i, value);
             }
         }
         public PATIENT_ADDRESS AddressLegal
         {
             get
             {
-                return null;
+                return (PATIENT_ADDRESS)this.DirectGetParent(sipAddressLegal.i);
             }
             set
             {
+                this.DirectSetParentIDAndObject(sipAddressLegal.i, value);
             }
         }
         public BIRTHPLACE Birthplace
         {
             get
             {
-                return null;
+                return (BIRTHPLACE)this.DirectGetParent(sipBirthplace.i);
             }
             set
             {
+                this.DirectSetParentIDAndObject(sipBirthplace.i, value);
             }
         }
         public ChildList PhoneNumbers
         {
             get
             {
-                return null;
+                return (ChildList)this.DirectGetChild(sicPhoneNumbers.i);
             }
         }
         public ChildList PatientParents
         {
             get
             {
-                return null;
+                return (ChildList)this.DirectGetChild(sicPatientParents.i);
             }
         }
         public ChildList PatientJobs
         {
             get
             {
-                return null;
+                return (ChildList)this.DirectGetChild(sicPatientJobs.i);
             }
         }
         public ChildList MedicalRegistryRecords
         {
             get
             {
-                return null;
+                return (ChildList)this.DirectGetChild(sicMedicalRegistryRecords.i);
             }
         }
         public ChildList PatientDocuments
         {
             get
             {
-                return null;
+                return (ChildList)this.DirectGetChild(sicPatientDocuments.i);
             }
         }
         public ChildList PatientIdentificationHistorys
         {
             get
             {
-                return null;
+                return (ChildList)this.DirectGetChild(sicPatientIdentificationHistorys.i);
             }
         }
         protected override void Initialize()

@@ -24,72 +24,75 @@ namespace RENMETRA.Entities
         {
             get
             {
-                return null;
+                return (GuidField)this.DirectGetField(iaStreetID);
             }
         }
         public StringField Name
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaName);
             }
         }
         public StringField Code
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaCode);
             }
         }
         public StringField Okato
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaOkato);
             }
         }
         public StringField StreetType
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaStreetType);
             }
         }
         public StringField ZIPCode
         {
             get
             {
-                return null;
+                return (StringField)this.DirectGetField(iaZIPCode);
             }
         }
         public CITY City
         {
             get
             {
-                return null;
+                return (CITY)this.DirectGetParent(sipCity.i);
             }
             set
             {
+                this.DirectSetParentIDAndObject(sipCity.i, value);
             }
         }
         public DISTRICT District
         {
             get
             {
-                return null;
+                return (DISTRICT)this.DirectGetParent(sipDistrict.i);
             }
             set
             {
+                this.DirectSetParentIDAndObject(sipDistrict.i, value);
             }
         }
         public USERS CreatorUser
         {
             get
             {
-                return null;
+                return (USERS)this.DirectGetParent(sipCreatorUser.i);
             }
             set
             {
+                this.DirectSetParentIDAndObject(sipCreatorUser.i, value);
             }
         }
         static STREET()

@@ -50,39 +50,39 @@ namespace RENMETRA.Entities
     /// <summary>
     ///   <para>Идентификатор адреса</para>
     /// </summary>
-    public GEst.Common.Fields.GuidField AddressID { get { return null; } }
+    public GEst.Common.Fields.GuidField AddressID { get { return (GEst.Common.Fields.GuidField)GetField(iaAddressID); } }
     /// <summary>
     ///   <para>Номер дома</para>
     /// </summary>
-    public GEst.Common.Fields.StringField House { get { return null; } }
+    public GEst.Common.Fields.StringField House { get { return (GEst.Common.Fields.StringField)GetField(iaHouse); } }
     /// <summary>
     ///   <para>Корпус/строение</para>
     /// </summary>
-    public GEst.Common.Fields.StringField Block { get { return null; } }
+    public GEst.Common.Fields.StringField Block { get { return (GEst.Common.Fields.StringField)GetField(iaBlock); } }
     /// <summary>
     ///   <para>Номер квартиры</para>
     /// </summary>
-    public GEst.Common.Fields.StringField Flat { get { return null; } }
+    public GEst.Common.Fields.StringField Flat { get { return (GEst.Common.Fields.StringField)GetField(iaFlat); } }
     /// <summary>
     ///   <para>Почтовый индекс</para>
     /// </summary>
-    public GEst.Common.Fields.StringField ZIPCode { get { return null; } }
+    public GEst.Common.Fields.StringField ZIPCode { get { return (GEst.Common.Fields.StringField)GetField(iaZIPCode); } }
     /// <summary>
     ///   <para>Строка названия адреса</para>
     /// </summary>
-    public GEst.Common.Fields.StringField FreeAddressString { get { return null; } }
+    public GEst.Common.Fields.StringField FreeAddressString { get { return (GEst.Common.Fields.StringField)GetField(iaFreeAddressString); } }
     /// <summary>
     ///   <para>СТ Город</para>
     /// </summary>
-    public CITY City { get; set; }
+    public CITY City { get { return (CITY)GetField(ipCity); } set { SetField(ipCity, value); } }
     /// <summary>
     ///   <para>СТ Улица</para>
     /// </summary>
-    public STREET Street { get; set; }
+    public STREET Street { get { return (STREET)GetField(ipStreet); } set { SetField(ipStreet, value); } }
     /// <summary>
     ///   <para>СТ Лпу всместе</para>
     /// </summary>
-    public LPU_MAIN LpuMain { get; set; }
+    public LPU_MAIN LpuMain { get { return (LPU_MAIN)GetField(ipLpuMain); } set { SetField(ipLpuMain, value); } }
 
     #endregion
 

@@ -41,31 +41,31 @@ namespace RENMETRA.Entities
     /// <summary>
     ///   <para>Идентификатор</para>
     /// </summary>
-    public GEst.Common.Fields.GuidField PeriodDataID { get { return null; } }
+    public GEst.Common.Fields.GuidField PeriodDataID { get { return (GEst.Common.Fields.GuidField)GetField(iaPeriodDataID); } }
     /// <summary>
     ///   <para>Дата начала текущего периода формирования справки о деятельности</para>
     /// </summary>
-    public GEst.Common.Fields.DateTimeField BeginDate { get { return null; } }
+    public GEst.Common.Fields.DateTimeField BeginDate { get { return (GEst.Common.Fields.DateTimeField)GetField(iaBeginDate); } }
     /// <summary>
     ///   <para>Дата окончания текущего периода формирования справки о деятельности</para>
     /// </summary>
-    public GEst.Common.Fields.DateTimeField EndDate { get { return null; } }
+    public GEst.Common.Fields.DateTimeField EndDate { get { return (GEst.Common.Fields.DateTimeField)GetField(iaEndDate); } }
     /// <summary>
     ///   <para>Кол-во записей (вычисляемый атрибут)</para>
     /// </summary>
-    public GEst.Common.Fields.IntField CountData { get { return null; } }
+    public GEst.Common.Fields.IntField CountData { get { return (GEst.Common.Fields.IntField)GetField(iaCountData); } }
     /// <summary>
     ///   <para>Категория данных</para>
     /// </summary>
-    public GEst.Common.Fields.ChoiceField PeriodDataCategory { get { return null; } }
+    public GEst.Common.Fields.ChoiceField PeriodDataCategory { get { return (GEst.Common.Fields.ChoiceField)GetField(ichPeriodDataCategory); } }
     /// <summary>
     ///   <para>тип данных</para>
     /// </summary>
-    public GEst.Common.Fields.ChoiceField PeriodDataType { get { return null; } }
+    public GEst.Common.Fields.ChoiceField PeriodDataType { get { return (GEst.Common.Fields.ChoiceField)GetField(ichPeriodDataType); } }
     /// <summary>
     ///   <para>СТ Политический  район</para>
     /// </summary>
-    public POLITICAL_DISTRICT PoliticalDistrict { get; set; }
+    public POLITICAL_DISTRICT PoliticalDistrict { get { return (POLITICAL_DISTRICT)GetField(ipPoliticalDistrict); } set { SetField(ipPoliticalDistrict, value); } }
 
     #region _PeriodDataCategory
 

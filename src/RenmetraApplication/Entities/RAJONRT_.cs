@@ -41,15 +41,15 @@ namespace RENMETRA.Entities
     /// <summary>
     ///   <para>Идентификатор районного подразделения здравоохранения</para>
     /// </summary>
-    public GEst.Common.Fields.GuidField RajonrtID { get { return null; } }
+    public GEst.Common.Fields.GuidField RajonrtID { get { return (GEst.Common.Fields.GuidField)GetField(iaRajonrtID); } }
     /// <summary>
     ///   <para>Наименование</para>
     /// </summary>
-    public GEst.Common.Fields.StringField Name { get { return null; } }
+    public GEst.Common.Fields.StringField Name { get { return (GEst.Common.Fields.StringField)GetField(iaName); } }
     /// <summary>
     ///   <para>Код подразделения</para>
     /// </summary>
-    public GEst.Common.Fields.StringField Code { get { return null; } }
+    public GEst.Common.Fields.StringField Code { get { return (GEst.Common.Fields.StringField)GetField(iaCode); } }
 
     #endregion
 

@@ -41,19 +41,19 @@ namespace RENMETRA.Entities
     /// <summary>
     ///   <para>Идентификатор  роли и реестра билинка</para>
     /// </summary>
-    public GEst.Common.Fields.GuidField RegistryNameLinkRolesID { get { return null; } }
+    public GEst.Common.Fields.GuidField RegistryNameLinkRolesID { get { return (GEst.Common.Fields.GuidField)GetField(iaRegistryNameLinkRolesID); } }
     /// <summary>
     ///   <para>Признаки функциональных возможностей реестра</para>
     /// </summary>
-    public GEst.Common.Fields.ChoiceField Features { get { return null; } }
+    public GEst.Common.Fields.ChoiceField Features { get { return (GEst.Common.Fields.ChoiceField)GetField(ichFeatures); } }
     /// <summary>
     ///   <para>СТ Спраочник реестров</para>
     /// </summary>
-    public REGISTRY_NAME RegistryName { get; set; }
+    public REGISTRY_NAME RegistryName { get { return (REGISTRY_NAME)GetField(ipRegistryName); } set { SetField(ipRegistryName, value); } }
     /// <summary>
     ///   <para>Роли</para>
     /// </summary>
-    public ROLES Roles { get; set; }
+    public ROLES Roles { get { return (ROLES)GetField(ipRoles); } set { SetField(ipRoles, value); } }
 
     #region _Features
     /// <summary>

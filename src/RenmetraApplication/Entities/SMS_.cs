@@ -51,39 +51,39 @@ namespace RENMETRA.Entities
     /// <summary>
     ///   <para>Идетификатор SMS сообщения</para>
     /// </summary>
-    public GEst.Common.Fields.GuidField SmsID { get { return null; } }
+    public GEst.Common.Fields.GuidField SmsID { get { return (GEst.Common.Fields.GuidField)GetField(iaSmsID); } }
     /// <summary>
     ///   <para>Приемник SMS сообщения</para>
     /// </summary>
-    public GEst.Common.Fields.StringField CellNumber { get { return null; } }
+    public GEst.Common.Fields.StringField CellNumber { get { return (GEst.Common.Fields.StringField)GetField(iaCellNumber); } }
     /// <summary>
     ///   <para>Тело сообщения</para>
     /// </summary>
-    public GEst.Common.Fields.StringField Message { get { return null; } }
+    public GEst.Common.Fields.StringField Message { get { return (GEst.Common.Fields.StringField)GetField(iaMessage); } }
     /// <summary>
     ///   <para>Время отправки</para>
     /// </summary>
-    public GEst.Common.Fields.DateTimeField SendDateTime { get { return null; } }
+    public GEst.Common.Fields.DateTimeField SendDateTime { get { return (GEst.Common.Fields.DateTimeField)GetField(iaSendDateTime); } }
     /// <summary>
     ///   <para>Время создания</para>
     /// </summary>
-    public GEst.Common.Fields.DateTimeField CreateDateTime { get { return null; } }
+    public GEst.Common.Fields.DateTimeField CreateDateTime { get { return (GEst.Common.Fields.DateTimeField)GetField(iaCreateDateTime); } }
     /// <summary>
     ///   <para>Номер доктора</para>
     /// </summary>
-    public GEst.Common.Fields.StringField CellNumberA { get { return null; } }
+    public GEst.Common.Fields.StringField CellNumberA { get { return (GEst.Common.Fields.StringField)GetField(iaCellNumberA); } }
     /// <summary>
     ///   <para>Номер получателя</para>
     /// </summary>
-    public GEst.Common.Fields.StringField CellNumberB { get { return null; } }
+    public GEst.Common.Fields.StringField CellNumberB { get { return (GEst.Common.Fields.StringField)GetField(iaCellNumberB); } }
     /// <summary>
     ///   <para>СТ Пациент</para>
     /// </summary>
-    public PATIENT Patient { get; set; }
+    public PATIENT Patient { get { return (PATIENT)GetField(ipPatient); } set { SetField(ipPatient, value); } }
     /// <summary>
     ///   <para>Пользователь, создавший сообщение</para>
     /// </summary>
-    public USERS Users { get; set; }
+    public USERS Users { get { return (USERS)GetField(ipUsers); } set { SetField(ipUsers, value); } }
 
     #endregion
 

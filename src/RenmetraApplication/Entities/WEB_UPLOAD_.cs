@@ -41,27 +41,27 @@ namespace RENMETRA.Entities
     /// <summary>
     ///   <para>Идентификатор</para>
     /// </summary>
-    public GEst.Common.Fields.GuidField WebUploadID { get { return null; } }
+    public GEst.Common.Fields.GuidField WebUploadID { get { return (GEst.Common.Fields.GuidField)GetField(iaWebUploadID); } }
     /// <summary>
     ///   <para>Дата и время сохранения</para>
     /// </summary>
-    public GEst.Common.Fields.DateTimeField OperationDateTime { get { return null; } }
+    public GEst.Common.Fields.DateTimeField OperationDateTime { get { return (GEst.Common.Fields.DateTimeField)GetField(iaOperationDateTime); } }
     /// <summary>
     ///   <para>Тип Загружаемой информации: феатуэ, имя файла и т.д.</para>
     /// </summary>
-    public GEst.Common.Fields.StringField InformationType { get { return null; } }
+    public GEst.Common.Fields.StringField InformationType { get { return (GEst.Common.Fields.StringField)GetField(iaInformationType); } }
     /// <summary>
     ///   <para>Результат сохранения</para>
     /// </summary>
-    public GEst.Common.Fields.StringField Result { get { return null; } }
+    public GEst.Common.Fields.StringField Result { get { return (GEst.Common.Fields.StringField)GetField(iaResult); } }
     /// <summary>
     ///   <para>Результат загрузки (true- успешно, false- с ошибками)</para>
     /// </summary>
-    public GEst.Common.Fields.BoolField SuccessResult { get { return null; } }
+    public GEst.Common.Fields.BoolField SuccessResult { get { return (GEst.Common.Fields.BoolField)GetField(iaSuccessResult); } }
     /// <summary>
     ///   <para>Пользователь</para>
     /// </summary>
-    public USERS Users { get; set; }
+    public USERS Users { get { return (USERS)GetField(ipUsers); } set { SetField(ipUsers, value); } }
 
     #endregion
 

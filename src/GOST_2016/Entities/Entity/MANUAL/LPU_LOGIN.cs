@@ -36,7 +36,7 @@ namespace RENMETRA.Entities
 	    public GuidField LpuLoginID		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (GuidField)ba[iaLpuLoginID];
 		  }
 	    }
 
@@ -47,7 +47,7 @@ namespace RENMETRA.Entities
 	    public StringField Login		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaLogin];
 		  }
 	    }
 
@@ -58,7 +58,7 @@ namespace RENMETRA.Entities
 	    public StringField Password		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaPassword];
 		  }
 	    }
 		#endregion
@@ -72,11 +72,11 @@ namespace RENMETRA.Entities
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
 	         {
-				return null;
+				return (LPU_MAIN)this[ipLpuMain];
 	        }
 			[global::System.Diagnostics.DebuggerHidden]
 	        set
-	         { }
+	         { this[ipLpuMain] = value; }
 	    }
 				
 				/// <summary>
@@ -86,11 +86,11 @@ namespace RENMETRA.Entities
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
 	         {
-				return null;
+				return (LPU_MAIN)this[ipOwnerLpu];
 	        }
 			[global::System.Diagnostics.DebuggerHidden]
 	        set
-	         { }
+	         { this[ipOwnerLpu] = value; }
 	    }
 		#endregion
 		

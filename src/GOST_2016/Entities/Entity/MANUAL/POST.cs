@@ -51,7 +51,7 @@ namespace RENMETRA.Entities
 	    public IntField UniqueId		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (IntField)ba[iaUniqueId];
 		  }
 	    }
 
@@ -62,7 +62,7 @@ namespace RENMETRA.Entities
 	    public GuidField PostID		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (GuidField)ba[iaPostID];
 		  }
 	    }
 
@@ -73,7 +73,7 @@ namespace RENMETRA.Entities
 	    public StringField FirstName		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaFirstName];
 		  }
 	    }
 
@@ -84,7 +84,7 @@ namespace RENMETRA.Entities
 	    public StringField LastName		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaLastName];
 		  }
 	    }
 
@@ -95,7 +95,7 @@ namespace RENMETRA.Entities
 	    public StringField FatherName		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaFatherName];
 		  }
 	    }
 
@@ -119,11 +119,11 @@ namespace RENMETRA.Entities
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
 	         {
-				return null;
+				return (POST_TYPE)this[ipPostType];
 	        }
 			[global::System.Diagnostics.DebuggerHidden]
 	        set
-	         { }
+	         { this[ipPostType] = value; }
 	    }
 				
 				/// <summary>
@@ -133,11 +133,11 @@ namespace RENMETRA.Entities
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
 	         {
-				return null;
+				return (SPECIALITY)this[ipSpeciality];
 	        }
 			[global::System.Diagnostics.DebuggerHidden]
 	        set
-	         { }
+	         { this[ipSpeciality] = value; }
 	    }
 				
 				/// <summary>
@@ -147,11 +147,11 @@ namespace RENMETRA.Entities
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
 	         {
-				return null;
+				return (LPU_BRANCH)this[ipLpuBranch];
 	        }
 			[global::System.Diagnostics.DebuggerHidden]
 	        set
-	         { }
+	         { this[ipLpuBranch] = value; }
 	    }
 				
 				/// <summary>
@@ -161,11 +161,11 @@ namespace RENMETRA.Entities
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
 	         {
-				return null;
+				return (LPU_MAIN)this[ipLpuMain];
 	        }
 			[global::System.Diagnostics.DebuggerHidden]
 	        set
-	         { }
+	         { this[ipLpuMain] = value; }
 	    }
 				
 				/// <summary>
@@ -175,11 +175,11 @@ namespace RENMETRA.Entities
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
 	         {
-				return null;
+				return (USERS)this[ilUser];
 	        }
 			[global::System.Diagnostics.DebuggerHidden]
 	        set
-	         { }
+	         { this[ilUser] = value; }
 	    }
 		#endregion
 		#region Статические методы

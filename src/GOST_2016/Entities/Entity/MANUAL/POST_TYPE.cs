@@ -40,7 +40,7 @@ namespace RENMETRA.Entities
 	    public GuidField PostTypeID		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (GuidField)ba[iaPostTypeID];
 		  }
 	    }
 
@@ -51,7 +51,7 @@ namespace RENMETRA.Entities
 	    public StringField Code		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaCode];
 		  }
 	    }
 
@@ -62,7 +62,7 @@ namespace RENMETRA.Entities
 	    public StringField Name		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaName];
 		  }
 	    }
 
@@ -73,7 +73,7 @@ namespace RENMETRA.Entities
 	    public StringField CodeMz		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaCodeMz];
 		  }
 	    }
 
@@ -84,7 +84,7 @@ namespace RENMETRA.Entities
 	    public IntField TFomsCode		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (IntField)ba[iaTFomsCode];
 		  }
 	    }
 		#endregion
@@ -98,11 +98,11 @@ namespace RENMETRA.Entities
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
 	         {
-				return null;
+				return (ENUMS)this[ipPostTypeGroup];
 	        }
 			[global::System.Diagnostics.DebuggerHidden]
 	        set
-	         { }
+	         { this[ipPostTypeGroup] = value; }
 	    }
 		#endregion
 		#region Статические методы

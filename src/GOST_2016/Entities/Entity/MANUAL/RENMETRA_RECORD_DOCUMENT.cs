@@ -37,7 +37,7 @@ namespace RENMETRA.Entities
 	    public DateTimeField DateCreate		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (DateTimeField)ba[iaDateCreate];
 		  }
 	    }
 
@@ -48,7 +48,7 @@ namespace RENMETRA.Entities
 	    public StringField NameDoc		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaNameDoc];
 		  }
 	    }
 		#endregion
@@ -62,11 +62,11 @@ namespace RENMETRA.Entities
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
 	         {
-				return null;
+				return (BASE_USERS)this[ipCreator];
 	        }
 			[global::System.Diagnostics.DebuggerHidden]
 	        set
-	         { }
+	         { this[ipCreator] = value; }
 	    }
 				
 				/// <summary>
@@ -76,11 +76,11 @@ namespace RENMETRA.Entities
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
 	         {
-				return null;
+				return (MEDICAL_REGISTRY_RECORD)this[ipMedicalRegistryRecord];
 	        }
 			[global::System.Diagnostics.DebuggerHidden]
 	        set
-	         { }
+	         { this[ipMedicalRegistryRecord] = value; }
 	    }
 		#endregion
 		

@@ -40,7 +40,7 @@ namespace RENMETRA.Entities
 	    public GuidField SpecialityID		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (GuidField)ba[iaSpecialityID];
 		  }
 	    }
 
@@ -51,7 +51,7 @@ namespace RENMETRA.Entities
 	    public StringField Code		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaCode];
 		  }
 	    }
 
@@ -62,7 +62,7 @@ namespace RENMETRA.Entities
 	    public StringField Name		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaName];
 		  }
 	    }
 
@@ -73,7 +73,7 @@ namespace RENMETRA.Entities
 	    public StringField CodeMz		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (StringField)ba[iaCodeMz];
 		  }
 	    }
 
@@ -84,7 +84,7 @@ namespace RENMETRA.Entities
 	    public IntField TFomsCode		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
-			return null;
+			return (IntField)ba[iaTFomsCode];
 		  }
 	    }
 		#endregion

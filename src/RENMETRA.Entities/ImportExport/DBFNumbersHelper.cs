@@ -12,17 +12,28 @@ namespace RENMETRA.Entities.ImportExport
         
         public static string GetDBFTalonNum(Guid EventID)
         {
-            return null;
+            if (EventToTalon == null)
+                EventToTalon = new SortedList<Guid, string>();
+            string talon;
+            if (!EventToTalon.TryGetValue(EventID, out talon))
+            {
+                // Статический конструктор задаёт номер только первому потоку; в других нумерация тоже с 1
+                if (CurrentNumber == 0)
+                    CurrentNumber = 1;
+                talon = GetDBFTalonNum(CurrentNumber++);
+                EventToTalon.Add(EventID, talon);
+            }
+            return talon;
         }
 
         public static string GetDBFCardNumber(string cardNumber)
         {
-            return null;
+            return cardNumber.Trim();
         }
 
         public static string GetDBFTalonNum(int number)
         {
-            return null;
+            return number.ToString();
         }
 
         static DBFNumbersHelper()

@@ -1,5 +1,7 @@
+using System.Collections;
 using GEst.Common;
 using GEst.Expression;
+using RENMETRA.Entities;
 
 namespace RENMETRA.Processes
 {
@@ -16,7 +18,27 @@ namespace RENMETRA.Processes
         /// </summary>
         public static int Run(int entityID, string numberName)
         {
-                return 0;
+                Hashtable parameters = new Hashtable();
+                parameters[pEntityID] = entityID;
+                parameters[pNumberName] = numberName;
+                return (int)ProcessLifetimeManager.RunProcess(new Process(Name, null, parameters)).FirstOutput;
+        }
+
+        static GenerateNumberProceses()
+        {
+            ProcessLifetimeManager.Register(Name, new GenerateNumberHandler());
+        }
+    }
+
+    /// <summary>
+    ///  Обработчик процесса генерации номера: выдаёт следующий номер счётчика
+    /// </summary>
+    public class GenerateNumberHandler : BaseProcessHandler
+    {
+        public override void Prepare(Process process, ProcessOutput processOutput)
+        {
+            processOutput.Add(GEN_NUMBERS.GenerateNumber((int)process.Parameters[GenerateNumberProceses.pEntityID],
+                (string)process.Parameters[GenerateNumberProceses.pNumberName]));
         }
     }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Data.OleDb;
+using System.Text;
+using GEst.Common;
 using GEst.Expression;
 
 namespace RENMETRA.Common
@@ -14,16 +17,53 @@ namespace RENMETRA.Common
 		
 		public void AddTable(Table table)
 		{
+            if (tables == null)
+                tables = new List<Table>();
+
+            tables.Add(table);
 		}
 
         public ExportResult Run(Query query, System.Data.OleDb.OleDbConnection conn, object param)
         {
-            return null;
+            return Run(query.Execute(), conn, param);
         }
 
+        /// <summary>
+        /// Записывает каждый объект во все таблицы; ошибка объекта запоминается, экспорт идёт дальше
+        /// </summary>
         public ExportResult Run(IList objects, System.Data.OleDb.OleDbConnection conn, object param)
 		{
-            return null;
+            ExportResult result = new ExportResult();
+
+            foreach (Table table in tables)
+                table.Initalize(conn);
+
+            foreach (BaseObject bo in objects)
+            {
+                result.Total++;
+                try
+                {
+                    foreach (Table table in tables)
+                    {
+                        List<OleDbCommand> commands = new List<OleDbCommand>();
+                        table.Insert(bo, param, commands);
+                        foreach (OleDbCommand cmd in commands)
+                        {
+                            cmd.Connection = conn;
+                            cmd.ExecuteNonQuery();
+                            if (OnInserted != null)
+                                OnInserted(table, bo);
+                        }
+                    }
+                    result.Inserted++;
+                }
+                catch (Exception ex)
+                {
+                    result.Exceptions.Add(ex);
+                }
+            }
+
+            return result;
         }
 
         public event InsertedDelegate OnInserted;
@@ -55,7 +95,12 @@ namespace RENMETRA.Common
 
         public override string ToString()
         {
-            return null;
+            StringBuilder sb = new StringBuilder();
+            sb.AppendFormat("Всего объектов: {0}, выгружено: {1}, ошибок: {2}", Total, Inserted, Exceptions.Count);
+            foreach (Exception ex in Exceptions)
+                sb.AppendLine().Append(ex.Message);
+
+            return sb.ToString();
         }
     }
 
@@ -66,10 +111,14 @@ namespace RENMETRA.Common
 
 
     [Serializable]
-    public class ImportCollector
+    public class ImportCollector : IComparable<ImportCollector>
     {
         ImportResultCollection results = null;
         System.IO.TextWriter logWriter;
+
+        /// <summary>Порядковый номер сборщика: порядок сборщиков в отсортированных коллекциях</summary>
+        static int lastNumber;
+        readonly int number = System.Threading.Interlocked.Increment(ref lastNumber);
 
         public ImportCollector()
         {
@@ -82,7 +131,10 @@ namespace RENMETRA.Common
 
         public ImportResult GetResult(int entity)
         {
-            return null;
+            if (results == null)
+                results = new ImportResultCollection();
+
+            return results.GetResult(entity);
         }
 
         public ImportResultCollection Results
@@ -95,9 +147,21 @@ namespace RENMETRA.Common
             get { return logWriter; }
         }
 
+        public int CompareTo(ImportCollector other)
+        {
+            return number.CompareTo(other.number);
+        }
+
         public override string ToString()
         {
-            return null;
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+
+            if (results != null)
+                foreach (KeyValuePair<int, ImportResult> pair in results)
+                    sb.AppendLine(pair.Key + "\tвсего: " + pair.Value.Total + "\tновых: " + pair.Value.NewCount
+                        + "\tобновлено: " + pair.Value.UpdatedCount + "\tошибок: " + pair.Value.Exceptions.Count);
+
+            return sb.ToString();
         }
     }
 }

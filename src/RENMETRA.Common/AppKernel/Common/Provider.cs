@@ -1,5 +1,6 @@
 using System.Data.Common;
 using System.Data;
+using System.IO;
 
 namespace RENMETRA.Common
 {
@@ -18,39 +19,60 @@ namespace RENMETRA.Common
 
         public static int Execute(string commandText, TConnection conn)
         {
-            return 0;
+            using (TCommand cmd = new TCommand())
+            {
+                cmd.Connection = conn;
+                cmd.CommandText = commandText;
+                return cmd.ExecuteNonQuery();
+            }
         }
 
         public static int Execute(string commandText, string dataSource)
         {
-            return 0;
+            using (TConnection conn = CreateConnection(dataSource))
+                return Execute(commandText, conn);
         }
 
         public static TReader ExecuteReader(string commandText, TConnection conn)
         {
-            return null;
+            TCommand cmd = new TCommand();
+            cmd.Connection = conn;
+            cmd.CommandText = commandText;
+            return (TReader)cmd.ExecuteReader();
         }
 
         public static IDataReader GetReader(string dataSource, string commandText)
         {
-            return null;
+            // соединение закрывается вместе с читателем
+            TCommand cmd = new TCommand();
+            cmd.Connection = CreateConnection(dataSource);
+            cmd.CommandText = commandText;
+            return cmd.ExecuteReader(CommandBehavior.CloseConnection);
         }
 
         public static DataTable GetTable(string dataSource, string commandText)
         {
-            return null;
+            DataTable table = new DataTable();
+            using (IDataReader reader = GetReader(dataSource, commandText))
+                table.Load(reader);
+            return table;
         }
 
         public static DataTable GetTable(string dbfFile)
         {
-            return null;
+            return GetTable(Path.GetDirectoryName(dbfFile), "SELECT * FROM " + Path.GetFileName(dbfFile));
         }
 
         protected abstract TConnection createConnection(string dataSource);
 
         public static TConnection CreateConnection(string dataSource)
         {
-            return null;
+            if (!Directory.Exists(dataSource))
+                throw new DirectoryNotFoundException(DIRECTORY_NOT_FOUND + dataSource);
+
+            TConnection conn = _provider.createConnection(dataSource);
+            conn.Open();
+            return conn;
         }
         static Provider()
         {

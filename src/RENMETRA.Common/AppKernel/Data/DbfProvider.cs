@@ -9,7 +9,7 @@ namespace RENMETRA.Common
     {
         protected override OdbcConnection createConnection(string dataSource)
         {
-            return null;
+            return new OdbcConnection("Driver={Microsoft dBase Driver (*.dbf)};DriverID=277;Dbq=" + dataSource);
         }
     }
 }

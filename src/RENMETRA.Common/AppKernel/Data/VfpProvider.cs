@@ -7,7 +7,7 @@ namespace RENMETRA.Common
     {
         protected override OleDbConnection createConnection(string dataSource)
         {
-            return null;
+            return new OleDbConnection("Provider=VFPOLEDB.1;Data Source=" + dataSource);
         }
     }
 }

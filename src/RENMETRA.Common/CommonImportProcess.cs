@@ -89,6 +89,25 @@ namespace RENMETRA.Common
         {
         }
 
+        #region protected override void QueryObjects()
+        /// <summary>
+        /// Загрузить сохранённые объекты сущности в хранилище ObjectStorage
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void QueryObjects()
+        {
+            base.QueryObjects();
+            LoadObjects();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        void LoadObjects()
+        {
+            StepInt keyStep = new StepInt(((MetaObject)ObjectDesc).KeyIndex);
+            ObjectStorage = BaseObjectStorage<TKey, TEntity>.Create(keyStep, _steps) ?? new BaseObjectStorage<TKey, TEntity>(keyStep);
+        }
+        #endregion
+
         #region protected override void Import()
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Import()
@@ -215,7 +234,12 @@ namespace RENMETRA.Common
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected TEntity GetObject(object keyVal)
         {
-            return null;
+            // Импорт без QueryObjects (CreateUpdateImport) загружает объекты при первом поиске
+            if (ObjectStorage == null)
+                LoadObjects();
+
+            TEntity bo;
+            return ((BaseObjectStorage<TKey, TEntity>)ObjectStorage).TryGetValue((TKey)keyVal, out bo) ? bo : null;
         }
 
         #endregion
@@ -234,6 +258,7 @@ namespace RENMETRA.Common
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void QueryObjects()
         {
+            base.QueryObjects();
         }
         #endregion
 
@@ -291,6 +316,7 @@ namespace RENMETRA.Common
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void QueryObjects()
         {
+            base.QueryObjects();
         }
         #endregion
 

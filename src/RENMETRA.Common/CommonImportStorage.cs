@@ -49,7 +49,7 @@ namespace RENMETRA.Common
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TEntity GetObject(TKey key) {return this[key];}
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TEntity CreateObject(TKey key) {TEntity bo = (TEntity)(s_MetaObject.NewAPObject(m_Apartment)); Add(bo); return bo;}
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public TEntity CreateObject(TKey key) {TEntity bo = (TEntity)(s_MetaObject.NewAPObject(m_Apartment)); bo.AttributeValue.SetOneValue(KeyAttribute, key); Add(bo); return bo;}
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public void Add(TEntity bo) {base.Add (bo.GetIndex<TKey>(), bo);}
 

@@ -11,14 +11,18 @@ namespace RENMETRA.Common
         {
         }
 
+        /// <summary>Родитель, ключ которого записан в колонке; пустая ячейка - без родителя</summary>
         public sealed override object GetValue(DataRow row)
         {
-            return null;
+            object key = base.GetValue(row);
+
+            return key == System.DBNull.Value ? null : GetValue((TKey)key);
         }
 
+        /// <summary>Сохранённый родитель с этим ключом</summary>
         protected virtual TEntity GetValue(TKey key)
         {
-            return null;
+            return (TEntity)Kernel.Find(BaseObject.GetObjectDescription(typeof(TEntity).Name), key);
         }
     }
 }

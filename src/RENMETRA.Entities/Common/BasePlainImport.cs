@@ -39,6 +39,12 @@ namespace RENMETRA.Common
             ImportData();
         }
 
+        /// <summary>Число строк к импорту (его выводит LogBegin)</summary>
+        protected override void QueryObjects()
+        {
+            this.result.Total = data.Rows.Count;
+        }
+
         /// <summary>Импорт всех строк источника</summary>
         protected void ImportData()
         {
@@ -62,10 +68,61 @@ namespace RENMETRA.Common
 
         public void Add(LinkItem item)
         {
+            if (_links == null)
+                _links = new List<LinkItem>();
+
+            PrepareLinkItem(item);
+            _links.Add(item);
         }
 
         protected void PrepareLinkItem(LinkItem item)
         {
+            // Путь сопоставленного атрибута входит в запрос загружаемых объектов
+            if (_steps == null)
+                _steps = new PathsCollection();
+
+            _steps.Add(ObjectDesc.Nodes[item.Step.i].Name);
+        }
+
+        /// <summary>
+        /// Сопоставление узла: добавленное через Add, иначе колонка с именем узла; null - колонки для узла нет
+        /// </summary>
+        LinkItem GetLinkItem(DataRow row, IFieldNodeDescription fd)
+        {
+            if (_links != null)
+                foreach (LinkItem item in _links)
+                    if (item.Step.i == fd.Index)
+                        return item;
+
+            return row.Table.Columns.Contains(fd.Name) ? new LinkItem(new StepInt(fd.Index), fd.Name) : null;
+        }
+
+        /// <summary>
+        /// Заполнить узел объекта из строки. Имеющийся объект меняется, только если значение другое;
+        /// при первом изменении он считается обновлённым и ставится на сохранение
+        /// </summary>
+        void FillValue(DataRow row, BaseObject bo, IFieldNodeDescription fd)
+        {
+            LinkItem item = GetLinkItem(row, fd);
+            if (item == null)
+                return;
+
+            if (bo.IsNew)
+            {
+                // Пустая ячейка оставляет новому объекту его значение (ключ, значение по умолчанию)
+                if (item.GetValue(row) != DBNull.Value)
+                    item.SetAttribute(bo, row);
+                return;
+            }
+
+            bool modified = bo.IsModified;
+            if (item.UpdateAttribute(bo, row) && !modified)
+            {
+                if (this.result != null)
+                    this.result.UpdatedCount++;
+
+                SaveObject(bo);
+            }
         }
 
         /// <summary>Обновление данных после импорта строк</summary>
@@ -99,6 +156,11 @@ namespace RENMETRA.Common
         protected TEntity CreateObject()
         {
             current = (TEntity)(object)ObjectDesc.NewAPObject(null);
+
+            if (this.result != null)
+                this.result.NewCount++;
+
+            SaveObject((BaseObject)(object)current);
             return current;
         }
 
@@ -109,15 +171,22 @@ namespace RENMETRA.Common
 
         protected KeyField GetKeyField(DataRow row)
         {
-            return null;
+            LinkItem item = GetLinkItem(row, ObjectDesc.Nodes[((MetaObject)ObjectDesc).KeyIndex]);
+            if (item == null)
+                return null;
+
+            object keyVal = item.GetValue(row);
+            return (keyVal == null || keyVal == DBNull.Value) ? null : new KeyField(keyVal);
         }
 
         protected void FillFieldValue(DataRow row, BaseObject bo, IUniversalNodeDescription fd)
         {
+            FillValue(row, bo, fd);
         }
 
         protected void FillValuesValue(DataRow row, BaseObject bo, IValueTableNodeDescription fd)
         {
+            FillValue(row, bo, fd);
         }
     }
 
@@ -144,11 +213,23 @@ namespace RENMETRA.Common
 
         public object SetAttribute(BaseObject bo, DataRow row)
         {
-            return null;
+            object importValue = AttemptStringTrim(GetValue(row));
+
+            bo.AttributeValue.SetOneValue(Step, importValue);
+            return importValue;
         }
 
         public bool UpdateAttribute(BaseObject bo, DataRow row)
         {
+            object importValue = AttemptStringTrim(GetValue(row));
+
+            // Пустая ячейка равна пустому атрибуту; родитель сравнивается по ключу
+            BaseObject parent = importValue as BaseObject;
+            object compareValue = importValue == DBNull.Value ? null : (parent != null ? parent.PrimaryKeyValue : importValue);
+            if (Equals(bo.AttributeValue.GetOneValue(Step), compareValue))
+                return false;
+
+            bo.AttributeValue.SetOneValue(Step, importValue);
             return true;
         }
 

@@ -16,22 +16,63 @@ namespace RENMETRA.Common
         SortedDictionary<ImportCollector, SortedList<int, SaveResult>> _sortedResults =
             new SortedDictionary<ImportCollector, SortedList<int, SaveResult>>();
 
+        /// <summary>Внешняя транзакция: снова становится текущей при закрытии этой</summary>
+        TransactionSaveControl _outer;
+
+        /// <summary>Объекты, переданные сборщикам, с результатами, в которые они считаются</summary>
+        List<KeyValuePair<BaseObject, SaveResult>> _pending = new List<KeyValuePair<BaseObject, SaveResult>>();
+
+        public TransactionSaveControl()
+        {
+            _worker = new Process("TransactionSave");
+            _outer = _current;
+            _current = this;
+        }
+
         #region dispose
         public void Dispose()
         {
+            _current = _outer;
         }
         #endregion
 
+        protected override void Mark(int entity, BaseObject bo)
+        {
+            _worker.Objects.Add(bo);
+        }
+
         protected override void InsertProcess(Process process, SaveResult result)
         {
+            SaveObjects(process, result, ref result.Inserted);
         }
 
         protected override void UpdateProcess(Process process, SaveResult result)
         {
+            SaveObjects(process, result, ref result.Updated);
         }
 
+        /// <summary>
+        /// Передать сборщику результаты поставленных в очередь объектов; сохраняются они при Complete()
+        /// </summary>
         public override void Flush(ImportCollector collector)
         {
+            SortedList<int, SaveResult> collected;
+            if (!_sortedResults.TryGetValue(collector, out collected))
+            {
+                collected = new SortedList<int, SaveResult>();
+                _sortedResults.Add(collector, collected);
+            }
+
+            foreach (BaseObject bo in _worker.Objects)
+            {
+                int entity = bo.GetDescription().ID;
+                if (!collected.ContainsKey(entity))
+                    collected.Add(entity, new SaveResult());
+
+                collector.GetResult(entity).SaveResult = collected[entity];
+                _pending.Add(new KeyValuePair<BaseObject, SaveResult>(bo, collected[entity]));
+            }
+            _worker.Objects.Clear();
         }
 
         private void Test(Process p)
@@ -40,13 +81,21 @@ namespace RENMETRA.Common
 
         public void Complete()
         {
+            foreach (KeyValuePair<BaseObject, SaveResult> pending in _pending)
+                Save(pending.Key, pending.Value);
+
+            foreach (BaseObject bo in _worker.Objects)
+                Save(bo, CollectResult(bo.GetDescription().ID));
+
+            _pending.Clear();
+            _worker.Objects.Clear();
         }
 
         public static TransactionSaveControl Current
         {
             get
             {
-                return null;
+                return _current;
             }
         }
     }

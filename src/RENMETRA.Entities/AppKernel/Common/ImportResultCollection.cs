@@ -11,7 +11,14 @@ namespace RENMETRA.Common
         }
         public ImportResult GetResult(int entity)
         {
-            return null;
+            ImportResult result;
+            if (!TryGetValue(entity, out result))
+            {
+                result = new ImportResult();
+                Add(entity, result);
+            }
+
+            return result;
         }
     }
 }

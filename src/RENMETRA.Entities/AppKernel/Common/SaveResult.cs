@@ -11,10 +11,19 @@ namespace RENMETRA.Common
         List<Exception> _exceptions;
         public List<Exception> Exceptions
         {
-            get { return _exceptions; }
+            get
+            {
+                if (_exceptions == null)
+                    _exceptions = new List<Exception>();
+
+                return _exceptions;
+            }
         }
         public void Merge(SaveResult result)
         {
+            Updated += result.Updated;
+            Inserted += result.Inserted;
+            Exceptions.AddRange(result.Exceptions);
         }
     }
 }

@@ -67,9 +67,10 @@ namespace RENMETRA.Entities
             get
             {
                 string name = ConfigurationManager.AppSettings["DefaultStreet"];
-                if (string.IsNullOrEmpty(name) || DefaultCity == null)
+                CITY city = string.IsNullOrEmpty(name) ? null : DefaultCity;
+                if (city == null)
                     return null;
-                foreach (STREET street in DefaultCity.Streets)
+                foreach (STREET street in city.Streets)
                     if (name.Equals(street.Name.Value))
                         return street;
                 return null;

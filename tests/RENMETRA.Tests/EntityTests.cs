@@ -137,6 +137,19 @@ namespace RENMETRA.Tests
         }
 
         [Fact]
+        public void PostDisplayNameFollowsTheUsersNewPost()
+        {
+            USERS user = new USERS { Post = new POST() };
+            user.Post.Name.Value = "Therapist";
+            Assert.Equal("Therapist", user.PostDisplayName);
+
+            POST surgeon = new POST();
+            surgeon.Name.Value = "Surgeon";
+            user.Post = surgeon;
+            Assert.Equal("Surgeon", user.PostDisplayName);
+        }
+
+        [Fact]
         public void OtherRecordsJoinTheirReferencesToNodes()
         {
             PATIENT patient = new PATIENT();

@@ -69,7 +69,7 @@ namespace RENMETRA.Entities
                     _lpumain = (LPU_MAIN)GetParent(ipLpuMain, true);
                 return _lpumain; 
             }
-            set { SetParent(ipLpuMain, value); }
+            set { SetParent(ipLpuMain, value); _lpumain = null; }
         }
         #endregion
     }

@@ -133,7 +133,7 @@ namespace RENMETRA.Entities
                     _post = (POST)GetParent(ipPost, true);
                 return _post;
             }
-            set { SetParent(ipPost, value); }
+            set { SetParent(ipPost, value); _post = null; }
         }
         #endregion
 

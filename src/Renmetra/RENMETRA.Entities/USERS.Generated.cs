@@ -11,7 +11,6 @@ namespace RENMETRA.Entities
     public partial class USERS
     {
         static readonly MetaObject od = new MetaObject(typeof(USERS), 146, "Пользователи", MetaObject.Of(typeof(GEst.Entities.BASE_USERS)),
-            NodeDescription.Parent("Post", "POST"),
             NodeDescription.Child("UserLpuLogins", "USER_LPU_LOGIN", "Users"));
 
         protected static int ipPost = od.IndexOf("Post"),

@@ -57,7 +57,7 @@ namespace RENMETRA.Entities
                     _post = (POST)base.Post;
                 return _post;
             }
-            set { base.Post = value; }
+            set { base.Post = value; _post = null; }
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace RENMETRA.Entities
                     _lpulogin = (LPU_LOGIN)GetParent(ipLpuLogin, true);
                 return _lpulogin;
             }
-            set { SetParent(ipLpuLogin, value); }
+            set { SetParent(ipLpuLogin, value); _lpulogin = null; }
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace RENMETRA.Entities
                     _users = (USERS)GetParent(ipUsers, true);
                 return _users;
             }
-            set { SetParent(ipUsers, value); }
+            set { SetParent(ipUsers, value); _users = null; }
         }
         #endregion
     }

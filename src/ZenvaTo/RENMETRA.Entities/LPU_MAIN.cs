@@ -106,7 +106,7 @@ namespace RENMETRA.Entities
                     _propertyform = (ENUMS)Get(ipPropertyForm);
                 return _propertyform;
             }
-            set { Set(ipPropertyForm, value); }
+            set { Set(ipPropertyForm, value); _propertyform = null; }
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace RENMETRA.Entities
                     _medicalcenter = (MEDICAL_CENTER)Get(ipMedicalCenter);
                 return _medicalcenter;
             }
-            set { Set(ipMedicalCenter, value); }
+            set { Set(ipMedicalCenter, value); _medicalcenter = null; }
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace RENMETRA.Entities
                     _address = (ADDRESS)Get(ilAddress);
                 return _address;
             }
-            set { Set(ilAddress, value); }
+            set { Set(ilAddress, value); _address = null; }
         }
 
         /// <summary>

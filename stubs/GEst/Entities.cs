@@ -40,9 +40,6 @@ namespace GEst.Entities
             NodeDescription.Key("UserID", typeof(GuidField)), NodeDescription.Attr("Login", typeof(StringField)),
             NodeDescription.Parent("Post", "POST"));
 
-        public BASE_USERS() { }
-        protected BASE_USERS(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
-
         public StringField Login { get { return (StringField)this["Login"]; } }
 
         public BaseObject Post

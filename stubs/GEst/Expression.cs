@@ -90,11 +90,9 @@ namespace GEst.Expression
     {
         public PathsCollection() { }
 
-        public PathsCollection(ILexem condition) { Condition = condition; }
+        public PathsCollection(ILexem condition) { }
 
         public PathsCollection(Path path) { AddRange(path.Keys); }
-
-        public ILexem Condition { get; private set; }
 
         public void Merge(PathsCollection other)
         {

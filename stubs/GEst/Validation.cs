@@ -10,14 +10,12 @@ namespace GEst.Common
 {
     public class ValidateError
     {
-        public ValidateError(BaseObject bo, string name, object value)
+        public ValidateError(string name, object value)
         {
-            Object = bo;
             Name = name;
             Value = value;
         }
 
-        public BaseObject Object { get; private set; }
         public string Name { get; private set; }
         public object Value { get; private set; }
 
@@ -32,7 +30,7 @@ namespace GEst.Common
         public void Add(BaseObject bo, string name, ObjectField field)
         {
             if (field != null && !field.IsValid)
-                Add(new ValidateError(bo, name, field.Value));
+                Add(new ValidateError(name, field.Value));
         }
     }
 }

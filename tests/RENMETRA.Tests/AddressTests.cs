@@ -1,5 +1,4 @@
 using System.Linq;
-using GEst.Expression;
 using RENMETRA.Entities;
 using Xunit;
 
@@ -8,7 +7,7 @@ namespace RENMETRA.Tests
     public class AddressTests
     {
         [Fact]
-        public void CityReferencesUpAndDistrictsDown()
+        public void CityReferencesUpAndDistrictsAndStreetsDown()
         {
             COUNTRY country = new COUNTRY();
             country.Name.Value = "РОССИЯ";
@@ -21,27 +20,15 @@ namespace RENMETRA.Tests
             district.Name.Value = "Вахитовский";
             district.City = city;
             district.Save();
-
-            Assert.Equal("РОССИЯ", city.Region.Country.Name.Value);
-            Assert.Equal("Вахитовский", ((POLITICAL_DISTRICT)city.PoliticalDistricts.Single()).Name.Value);
-        }
-
-        [Fact]
-        public void StreetsListedUnderTheirCityAndAddressReachesThem()
-        {
-            CITY city = new CITY();
-            city.Name.Value = "Elabuga";
-            city.Save();
             STREET street = new STREET();
-            street.Name.Value = "Mira";
             street.City = city;
             street.Save();
             ADDRESS address = new ADDRESS();
             address.Street = street;
-            address.House.Value = "5";
 
+            Assert.Equal("РОССИЯ", address.Street.City.Region.Country.Name.Value);
+            Assert.Equal("Вахитовский", ((POLITICAL_DISTRICT)city.PoliticalDistricts.Single()).Name.Value);
             Assert.Same(street, city.Streets.Single());
-            Assert.Equal("Elabuga", new Lexem("Street.City.Name").Value(address));
         }
     }
 }

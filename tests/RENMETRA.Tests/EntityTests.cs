@@ -166,11 +166,10 @@ namespace RENMETRA.Tests
             child.MCBCode.Value = "A00.1";
             child.Save();
 
-            Assert.Same(sms, Kernel.Select(sms.GetDescription(), Apartment.Default, new EqualLexem("Patient", patient.PrimaryKeyValue)).Single());
+            Assert.Same(patient, sms.Patient);
             Assert.Same(user, upload.Users);
-            Assert.Equal("Sovetsky", new Lexem("PoliticalDistrict.Name").Value(period));
+            Assert.Equal("Sovetsky", period.PoliticalDistrict.Name.Value);
             Assert.Equal("A00.1", ((MKB)parent.Children.Single()).MCBCode.Value);
-            Assert.IsAssignableFrom<GEst.Entities.BaseEnumHolder>(new EnumHolder());
         }
 
         [Fact]

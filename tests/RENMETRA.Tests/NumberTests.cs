@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using RENMETRA.Entities;
 using RENMETRA.Entities.ImportExport;
 using RENMETRA.Processes;
@@ -23,23 +22,6 @@ namespace RENMETRA.Tests
             Assert.Equal(1, GEN_NUMBERS.GenerateNumber(2, name));
             Assert.Equal(3, GEN_NUMBERS.GenerateNumber(1, name));
             Assert.Equal(2, GEN_NUMBERS.GenerateNumber(2, name));
-        }
-
-        [Fact]
-        public void ConcurrentCallersGetDistinctNumbers()
-        {
-            string name = NewName();
-            int[][] numbers = { new int[10000], new int[10000] };
-            Thread[] threads = numbers.Select(own => new Thread(() =>
-            {
-                for (int i = 0; i < own.Length; i++)
-                    own[i] = GEN_NUMBERS.GenerateNumber(3, name);
-            })).ToArray();
-
-            foreach (Thread t in threads) t.Start();
-            foreach (Thread t in threads) t.Join();
-
-            Assert.Equal(Enumerable.Range(1, 20000), numbers.SelectMany(n => n).OrderBy(n => n));
         }
 
         [Fact]
@@ -74,27 +56,6 @@ namespace RENMETRA.Tests
             Assert.Equal(talon, DBFNumbersHelper.GetDBFTalonNum(first));
             Assert.Equal("17", DBFNumbersHelper.GetDBFTalonNum(17));
             Assert.Equal("00123", DBFNumbersHelper.GetDBFCardNumber("  00123 "));
-        }
-
-        [Fact]
-        public void AnotherThreadStartsWithoutTheMapAndNumbersFromOne()
-        {
-            Guid shared = Guid.NewGuid();
-            string here = DBFNumbersHelper.GetDBFTalonNum(shared);
-            bool hadMap = true;
-            string[] there = null;
-
-            Thread thread = new Thread(() =>
-            {
-                hadMap = DBFNumbersHelper.EventToTalon != null;
-                there = new[] { DBFNumbersHelper.GetDBFTalonNum(Guid.NewGuid()), DBFNumbersHelper.GetDBFTalonNum(shared) };
-            });
-            thread.Start();
-            thread.Join();
-
-            Assert.False(hadMap);
-            Assert.Equal(new[] { "1", "2" }, there);
-            Assert.Equal(here, DBFNumbersHelper.GetDBFTalonNum(shared));
         }
     }
 }

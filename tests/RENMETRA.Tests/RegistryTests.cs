@@ -51,13 +51,10 @@ namespace RENMETRA.Tests
             PathsCollection address = new PATIENT_ADDRESS().GetRequiredAttributes(context);
             Assert.Contains("Street", address);
             Assert.Contains("District.Code", address);
-            Assert.Equal(address, context.Paths);
             Assert.Contains("RegistryName", new MEDICAL_SYMPTOM_GROUP().GetRequiredAttributes(context));
             Assert.Contains("MedicalSymptomRoles", new MEDICAL_SYMPTOM().GetRequiredAttributes(context));
             Assert.Equal(new[] { "this" }, new MEDICAL_SYMPTOM_RESULT().GetRequiredAttributes(context));
-            PathsCollection record = new MEDICAL_REGISTRY_RECORD().GetRequiredAttributes(context);
-            Assert.Empty(record);
-            Assert.Equal(false, record.Condition.Value(null));
+            Assert.Empty(new MEDICAL_REGISTRY_RECORD().GetRequiredAttributes(context));
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace RENMETRA.Tests
         }
 
         [Fact]
-        public void TransactionStoresOnlyOnCompleteAndNestedDisposeRestoresOuter()
+        public void TransactionStoresOnlyOnCompleteAndDisposeEndsIt()
         {
             WORKPLACE_BRANCH first = new WORKPLACE_BRANCH(), second = new WORKPLACE_BRANCH(), dropped = new WORKPLACE_BRANCH();
             ImportCollector one = new ImportCollector(), two = new ImportCollector();
@@ -48,15 +48,13 @@ namespace RENMETRA.Tests
                 transaction.Flush(one);
                 transaction.AddObject(second);
                 transaction.Flush(two);
-                using (TransactionSaveControl inner = new TransactionSaveControl())
-                {
-                    Assert.Same(inner, TransactionSaveControl.Current);
-                    inner.AddObject(dropped);
-                }
                 Assert.Same(transaction, TransactionSaveControl.Current);
                 Assert.True(first.IsNew && second.IsNew);
                 transaction.Complete();
             }
+
+            using (TransactionSaveControl notCompleted = new TransactionSaveControl())
+                notCompleted.AddObject(dropped);
 
             Assert.Null(TransactionSaveControl.Current);
             Assert.False(first.IsNew || second.IsNew);

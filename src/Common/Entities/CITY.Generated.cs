@@ -37,8 +37,5 @@ namespace RENMETRA.Entities
             icPoliticalDistricts,
             icStreets;
         protected static StepInt siaCityID, siaName, siaCode, siaOkato, siaCityType, siaZIPCode, siaStatus, sipCountry, sipRegion, sipRajon, sicPoliticalDistricts, sicStreets;
-
-        public CITY() { }
-        protected CITY(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -27,8 +27,5 @@ namespace RENMETRA.Entities
             iaAlpha2,
             iaAlpha3;
         protected static StepInt siaCountryID, siaName, siaCode, siaOkato, siaFullName, siaAlpha2, siaAlpha3;
-
-        public COUNTRY() { }
-        protected COUNTRY(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -23,8 +23,5 @@ namespace RENMETRA.Entities
             iaOkato,
             ipCity;
         protected static StepInt siaDistrictID, siaName, siaCode, siaOkato, sipCity;
-
-        public DISTRICT() { }
-        protected DISTRICT(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

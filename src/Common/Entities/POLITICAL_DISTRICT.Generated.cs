@@ -21,8 +21,5 @@ namespace RENMETRA.Entities
             iaCode,
             ipCity;
         protected static StepInt siaPoliticalDistrictID, siaName, siaCode, sipCity;
-
-        public POLITICAL_DISTRICT() { }
-        protected POLITICAL_DISTRICT(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -23,8 +23,5 @@ namespace RENMETRA.Entities
             iaOkato,
             ipRegion;
         protected static StepInt siaRajonID, siaName, siaCode, siaOkato, sipRegion;
-
-        public RAJON() { }
-        protected RAJON(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -25,8 +25,5 @@ namespace RENMETRA.Entities
             iaRegionType,
             ipCountry;
         protected static StepInt siaRegionID, siaName, siaCode, siaOkato, siaRegionType, sipCountry;
-
-        public REGION() { }
-        protected REGION(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -17,8 +17,5 @@ namespace RENMETRA.Entities
         protected static int iaBirthplaceID = od.IndexOf("BirthplaceID"),
             iaName = od.IndexOf("Name");
         protected static StepInt siaBirthplaceID, siaName;
-
-        public BIRTHPLACE() { }
-        protected BIRTHPLACE(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

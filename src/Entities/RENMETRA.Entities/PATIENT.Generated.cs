@@ -64,8 +64,5 @@ namespace RENMETRA.Entities
             ipAddressReal = od.IndexOf("AddressReal"),
             ipAddressLegal = od.IndexOf("AddressLegal");
         protected static StepInt siacFIO, siaPhoneNumbersString, siaCollaboration, sipJob, siaFIO, siaBirthday, siaUniqueId, siaPatientID, siaFirstName, siaLastName, siaFatherName, sicPatientIdentificationHistorys, sipBirthplace, sicPhoneNumbers, sicPatientParents, sicPatientJobs, sicMedicalRegistryRecords, sicPatientDocuments, siaPhoto, siaInn, siaSnils, siaIsrefusenik, sichSex, sipSocialStatus, sipAddressReal, sipAddressLegal;
-
-        public PATIENT() { }
-        protected PATIENT(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -31,8 +31,5 @@ namespace RENMETRA.Entities
             ipDistrict = od.IndexOf("District"),
             ipCreatorUser = od.IndexOf("CreatorUser");
         protected static StepInt siaStreetID, siaName, siaCode, siaOkato, siaStreetType, siaZIPCode, sipCity, sipDistrict, sipCreatorUser;
-
-        public STREET() { }
-        protected STREET(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

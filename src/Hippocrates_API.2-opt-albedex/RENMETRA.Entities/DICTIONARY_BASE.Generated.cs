@@ -29,8 +29,5 @@ namespace RENMETRA.Entities
         StringField _name { get { return (StringField)GetField(iaName); } }
         DateTimeField _dateadd { get { return (DateTimeField)GetField(iaDateAdd); } }
         DateTimeField _dateremove { get { return (DateTimeField)GetField(iaDateRemove); } }
-
-        public DICTIONARY_BASE() { }
-        protected DICTIONARY_BASE(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

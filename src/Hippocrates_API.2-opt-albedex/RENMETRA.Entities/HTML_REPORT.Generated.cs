@@ -23,8 +23,5 @@ namespace RENMETRA.Entities
         GuidField _htmlreportid { get { return (GuidField)GetField(iaHtmlReportID); } }
         StringField _name { get { return (StringField)GetField(iaName); } }
         StringField _content { get { return (StringField)GetField(iaContent); } }
-
-        public HTML_REPORT() { }
-        protected HTML_REPORT(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

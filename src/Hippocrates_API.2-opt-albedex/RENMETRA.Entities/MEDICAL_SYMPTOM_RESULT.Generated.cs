@@ -97,8 +97,5 @@ namespace RENMETRA.Entities
             static string Choice(string key) { return key; }
             public static string Value(string key) { return key; }
         }
-
-        public MEDICAL_SYMPTOM_RESULT() { }
-        protected MEDICAL_SYMPTOM_RESULT(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

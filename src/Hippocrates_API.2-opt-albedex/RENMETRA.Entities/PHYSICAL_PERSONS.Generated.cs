@@ -62,8 +62,5 @@ namespace RENMETRA.Entities
         GuidField _physicalpersonsid { get { return (GuidField)GetField(iaPhysicalPersonsID); } }
         IntField _hospsum { get { return (IntField)GetField(iaHospSum); } }
         IntField _personssum { get { return (IntField)GetField(iaPersonsSum); } }
-
-        public PHYSICAL_PERSONS() { }
-        protected PHYSICAL_PERSONS(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

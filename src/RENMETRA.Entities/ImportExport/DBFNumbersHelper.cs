@@ -17,9 +17,6 @@ namespace RENMETRA.Entities.ImportExport
             string talon;
             if (!EventToTalon.TryGetValue(EventID, out talon))
             {
-                // Статический конструктор задаёт номер только первому потоку; в других нумерация тоже с 1
-                if (CurrentNumber == 0)
-                    CurrentNumber = 1;
                 talon = GetDBFTalonNum(CurrentNumber++);
                 EventToTalon.Add(EventID, talon);
             }

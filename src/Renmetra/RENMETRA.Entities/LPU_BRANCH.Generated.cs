@@ -21,8 +21,5 @@ namespace RENMETRA.Entities
         protected static StepInt siaLpuSettingsID, siaExternalName, sipLpuMain;
 
         LPU_MAIN _lpumain;
-
-        public LPU_BRANCH() { }
-        protected LPU_BRANCH(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -19,8 +19,5 @@ namespace RENMETRA.Entities
 
         POST _post;
         ChildList _userLpuLogins;
-
-        public USERS() { }
-        protected USERS(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -22,8 +22,5 @@ namespace RENMETRA.Entities
 
         LPU_LOGIN _lpulogin;
         USERS _users;
-
-        public USER_LPU_LOGIN() { }
-        protected USER_LPU_LOGIN(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -32,8 +32,5 @@ namespace RENMETRA.Entities
             ipStreet = od.IndexOf("Street"),
             ipLpuMain = od.IndexOf("LpuMain"),
             iaAddress = od.IndexOf("Address");
-
-        public ADDRESS() { }
-        protected ADDRESS(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

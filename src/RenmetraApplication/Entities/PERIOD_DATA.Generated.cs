@@ -26,8 +26,5 @@ namespace RENMETRA.Entities
             ichPeriodDataCategory = od.IndexOf("PeriodDataCategory"),
             ichPeriodDataType = od.IndexOf("PeriodDataType"),
             ipPoliticalDistrict = od.IndexOf("PoliticalDistrict");
-
-        public PERIOD_DATA() { }
-        protected PERIOD_DATA(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -18,8 +18,5 @@ namespace RENMETRA.Entities
         protected static int iaRajonrtID = od.IndexOf("RajonrtID"),
             iaName = od.IndexOf("Name"),
             iaCode = od.IndexOf("Code");
-
-        public RAJONRT() { }
-        protected RAJONRT(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -20,8 +20,5 @@ namespace RENMETRA.Entities
             ichFeatures = od.IndexOf("Features"),
             ipRegistryName = od.IndexOf("RegistryName"),
             ipRoles = od.IndexOf("Roles");
-
-        public REGISTRY_NAME_LINK_ROLES() { }
-        protected REGISTRY_NAME_LINK_ROLES(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

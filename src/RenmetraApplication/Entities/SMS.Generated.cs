@@ -30,8 +30,5 @@ namespace RENMETRA.Entities
             iaCellNumberB = od.IndexOf("CellNumberB"),
             ipPatient = od.IndexOf("Patient"),
             ipUsers = od.IndexOf("Users");
-
-        public SMS() { }
-        protected SMS(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -24,8 +24,5 @@ namespace RENMETRA.Entities
             iaResult = od.IndexOf("Result"),
             iaSuccessResult = od.IndexOf("SuccessResult"),
             ipUsers = od.IndexOf("Users");
-
-        public WEB_UPLOAD() { }
-        protected WEB_UPLOAD(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -41,8 +41,5 @@ namespace RENMETRA.Entities
             ipPoliticalDistrict = od.IndexOf("PoliticalDistrict"),
             ipDistrict = od.IndexOf("District");
         protected static StepInt siaAddressID, siaHouse, siaBlock, siaFlat, siaZIPCode, siaFreeAddressString, siaAddress, siaShortAddress, sichLocation, sipCity, siaCityAddress, sipStreet, sipPoliticalDistrict, sipDistrict;
-
-        public PATIENT_ADDRESS() { }
-        protected PATIENT_ADDRESS(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

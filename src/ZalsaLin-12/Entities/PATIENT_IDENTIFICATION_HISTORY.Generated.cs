@@ -39,8 +39,5 @@ namespace RENMETRA.Entities
             ipUsers = od.IndexOf("Users"),
             ipPatient = od.IndexOf("Patient");
         protected static StepInt siaPatientIdentificationHistoryID, siaFirstName, siaLastName, siaFatherName, siaBirthday, siaInn, siaSnils, siaChangeDate, siaIndexI, siaStatusRefuznik, sichSex, sipUsers, sipPatient;
-
-        public PATIENT_IDENTIFICATION_HISTORY() { }
-        protected PATIENT_IDENTIFICATION_HISTORY(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -37,8 +37,5 @@ namespace RENMETRA.Entities
             ipPatient = od.IndexOf("Patient"),
             ipWorkplaceDict = od.IndexOf("WorkplaceDict");
         protected static StepInt siaPatientJobID, siaWorkPlace, siaOccupation, siaBeginDate, siaDivision, siaAddress, siaEndDate, siaCollaborationWork, sichJobType, sichDivisionType, sipPatient, sipWorkplaceDict;
-
-        public PATIENT_JOB() { }
-        protected PATIENT_JOB(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

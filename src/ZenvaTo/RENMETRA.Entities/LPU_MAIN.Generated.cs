@@ -41,8 +41,5 @@ namespace RENMETRA.Entities
         ADDRESS _address;
         ChildList _branches;
         ChildList _lpuDocuments;
-
-        public LPU_MAIN() { }
-        protected LPU_MAIN(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -21,8 +21,5 @@ namespace RENMETRA.Entities
             iaFullName = od.IndexOf("FullName"),
             iaCode = od.IndexOf("Code");
         protected static StepInt siaMedicalCenterID, siaShortName, siaFullName, siaCode;
-
-        public MEDICAL_CENTER() { }
-        protected MEDICAL_CENTER(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

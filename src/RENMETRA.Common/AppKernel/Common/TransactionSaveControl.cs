@@ -16,23 +16,19 @@ namespace RENMETRA.Common
         SortedDictionary<ImportCollector, SortedList<int, SaveResult>> _sortedResults =
             new SortedDictionary<ImportCollector, SortedList<int, SaveResult>>();
 
-        /// <summary>Внешняя транзакция: снова становится текущей при закрытии этой</summary>
-        TransactionSaveControl _outer;
-
         /// <summary>Объекты, переданные сборщикам, с результатами, в которые они считаются</summary>
         List<KeyValuePair<BaseObject, SaveResult>> _pending = new List<KeyValuePair<BaseObject, SaveResult>>();
 
         public TransactionSaveControl()
         {
             _worker = new Process("TransactionSave");
-            _outer = _current;
             _current = this;
         }
 
         #region dispose
         public void Dispose()
         {
-            _current = _outer;
+            _current = null;
         }
         #endregion
 

@@ -23,8 +23,5 @@ namespace RENMETRA.Entities
             ipLpuMain = od.IndexOf("LpuMain"),
             ipOwnerLpu = od.IndexOf("OwnerLpu");
         protected static StepInt siaLpuLoginID, siaLogin, siaPassword, sipLpuMain, sipOwnerLpu;
-
-        public LPU_LOGIN() { }
-        protected LPU_LOGIN(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

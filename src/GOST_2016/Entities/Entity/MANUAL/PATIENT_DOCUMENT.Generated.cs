@@ -21,8 +21,5 @@ namespace RENMETRA.Entities
             iaNameDoc = od.IndexOf("NameDoc"),
             ipCreator = od.IndexOf("Creator");
         protected static StepInt sipPatient, siaDateCreate, siaNameDoc, sipCreator;
-
-        public PATIENT_DOCUMENT() { }
-        protected PATIENT_DOCUMENT(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

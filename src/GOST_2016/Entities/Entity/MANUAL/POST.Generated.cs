@@ -37,8 +37,5 @@ namespace RENMETRA.Entities
             ilUser = od.IndexOf("User"),
             iaFIO = od.IndexOf("FIO");
         protected static StepInt siaUniqueId, siaPostID, siaFirstName, siaLastName, siaFatherName, sipPostType, sipSpeciality, sipLpuBranch, sipLpuMain, silUser, siaFIO;
-
-        public POST() { }
-        protected POST(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

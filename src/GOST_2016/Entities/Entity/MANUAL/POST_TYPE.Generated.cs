@@ -25,8 +25,5 @@ namespace RENMETRA.Entities
             iaTFomsCode = od.IndexOf("TFomsCode"),
             ipPostTypeGroup = od.IndexOf("PostTypeGroup");
         protected static StepInt siaPostTypeID, siaCode, siaName, siaCodeMz, siaTFomsCode, sipPostTypeGroup;
-
-        public POST_TYPE() { }
-        protected POST_TYPE(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -21,8 +21,5 @@ namespace RENMETRA.Entities
             ipCreator = od.IndexOf("Creator"),
             ipMedicalRegistryRecord = od.IndexOf("MedicalRegistryRecord");
         protected static StepInt siaDateCreate, siaNameDoc, sipCreator, sipMedicalRegistryRecord;
-
-        public RENMETRA_RECORD_DOCUMENT() { }
-        protected RENMETRA_RECORD_DOCUMENT(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

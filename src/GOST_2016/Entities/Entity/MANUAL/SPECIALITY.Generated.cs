@@ -23,8 +23,5 @@ namespace RENMETRA.Entities
             iaCodeMz = od.IndexOf("CodeMz"),
             iaTFomsCode = od.IndexOf("TFomsCode");
         protected static StepInt siaSpecialityID, siaCode, siaName, siaCodeMz, siaTFomsCode;
-
-        public SPECIALITY() { }
-        protected SPECIALITY(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -23,8 +23,5 @@ namespace RENMETRA.Entities
             iaTemplatesName = od.IndexOf("TemplatesName"),
             ipMainEntities = od.IndexOf("MainEntities");
         protected static StepInt siaPathAtrributeCollection, siaTextTemplates, siaDirectoryOfTemplatesID, siaTemplatesName, sipMainEntities;
-
-        public DIRECTORY_OF_TEMPLATES() { }
-        protected DIRECTORY_OF_TEMPLATES(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -53,8 +53,5 @@ namespace RENMETRA.Entities
             icDependentMedicalSymptomes = od.IndexOf("DependentMedicalSymptomes"),
             icMedicalSymptomRoles = od.IndexOf("MedicalSymptomRoles");
         protected static StepInt siaMedicalSymptomID, siaName, siaDescr, siaCode, siaEnumerableList, siaMinValue, siaMaxValue, siaAccurancy, siaValueDependentNeed, siaDependentNeed, siaPositionInRegister, siaNoRequest, siaScoreLexem, sichAttributeType, sipUnitMeasure, sipMedicalSimptomGroup, sipGeneralMedicalSymptom, sipMedicalSymptomDictionaryValue, sicDependentMedicalSymptomes, sicMedicalSymptomRoles;
-
-        public MEDICAL_SYMPTOM() { }
-        protected MEDICAL_SYMPTOM(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -23,8 +23,5 @@ namespace RENMETRA.Entities
             iaValueFormat = od.IndexOf("ValueFormat"),
             ipEntities = od.IndexOf("Entities");
         protected static StepInt siaMedicalSymptomDictionaryValueID, siaExplanation, siaValueAttributes, siaValueFormat, sipEntities;
-
-        public MEDICAL_SYMPTOM_DICTIONARY_VALUE() { }
-        protected MEDICAL_SYMPTOM_DICTIONARY_VALUE(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -35,8 +35,5 @@ namespace RENMETRA.Entities
             icMedicalSymptomes = od.IndexOf("MedicalSymptomes"),
             icMedicalSymptomResults = od.IndexOf("MedicalSymptomResults");
         protected static StepInt siaLeftIndex, siaRightIndex, siaTreeLevel, siaName, siaMedicalSymptomGroupID, siaSortIndex, sipParentID, sipRegistryName, sicChildren, sicMedicalSymptomes, sicMedicalSymptomResults;
-
-        public MEDICAL_SYMPTOM_GROUP() { }
-        protected MEDICAL_SYMPTOM_GROUP(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

@@ -19,8 +19,5 @@ namespace RENMETRA.Entities
             ipMedicalSymptom = od.IndexOf("MedicalSymptom"),
             ipRoles = od.IndexOf("Roles");
         protected static StepInt siaMedicalSymptomRoleID, sipMedicalSymptom, sipRoles;
-
-        public MEDICAL_SYMPTOM_ROLE() { }
-        protected MEDICAL_SYMPTOM_ROLE(IObjectDescription od, Apartment apartment, object pkValue, KernelId kernelId) : base(od, apartment, pkValue, kernelId) { }
     }
 }

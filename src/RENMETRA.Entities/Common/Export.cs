@@ -154,7 +154,7 @@ namespace RENMETRA.Common
 
         public override string ToString()
         {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            StringBuilder sb = new StringBuilder();
 
             if (results != null)
                 foreach (KeyValuePair<int, ImportResult> pair in results)

@@ -9,36 +9,30 @@ namespace Stubs.Data
 {
     public abstract class StubParameter : DbParameter
     {
-        DbType? _dbType;
+        internal StubParameter()
+        {
+            DbType = DbType.String;
+            Direction = ParameterDirection.Input;
+            ParameterName = "";
+            SourceColumn = "";
+        }
 
-        private protected StubParameter() { }
-
-        private protected StubParameter(string parameterName, object value)
+        internal StubParameter(string parameterName, object value) : this()
         {
             ParameterName = parameterName;
             Value = value;
         }
 
-        /// <summary>
-        /// Тип задан явно (SqlClient передаёт его в Npgsql; иначе Npgsql выводит тип из значения).
-        /// </summary>
-        internal bool DbTypeSet => _dbType.HasValue;
-
-        public override DbType DbType
-        {
-            get { return _dbType ?? DbType.String; }
-            set { _dbType = value; }
-        }
-
-        public override ParameterDirection Direction { get; set; } = ParameterDirection.Input;
+        public override DbType DbType { get; set; }
+        public override ParameterDirection Direction { get; set; }
         public override bool IsNullable { get; set; }
-        public override string ParameterName { get; set; } = "";
-        public override string SourceColumn { get; set; } = "";
+        public override string ParameterName { get; set; }
+        public override string SourceColumn { get; set; }
         public override bool SourceColumnNullMapping { get; set; }
         public override object Value { get; set; }
         public override int Size { get; set; }
 
-        public override void ResetDbType() => _dbType = null;
+        public override void ResetDbType() { DbType = DbType.String; }
     }
 
     public abstract class StubParameterCollection<T> : DbParameterCollection
@@ -46,7 +40,7 @@ namespace Stubs.Data
     {
         readonly List<T> _items = new List<T>();
 
-        private protected StubParameterCollection() { }
+        internal StubParameterCollection() { }
 
         public T Add(T parameter)
         {
@@ -54,10 +48,13 @@ namespace Stubs.Data
             return parameter;
         }
 
-        public T AddWithValue(string parameterName, object value) => Add(new T { ParameterName = parameterName, Value = value });
+        public T AddWithValue(string parameterName, object value)
+        {
+            return Add(new T { ParameterName = parameterName, Value = value });
+        }
 
-        public override int Count => _items.Count;
-        public override object SyncRoot => _items;
+        public override int Count { get { return _items.Count; } }
+        public override object SyncRoot { get { return _items; } }
 
         public override int Add(object value)
         {
@@ -71,29 +68,33 @@ namespace Stubs.Data
                 Add(value);
         }
 
-        public override void Clear() => _items.Clear();
-        public override bool Contains(object value) => _items.Contains(value as T);
-        public override bool Contains(string value) => IndexOf(value) >= 0;
-        public override void CopyTo(Array array, int index) => ((ICollection)_items).CopyTo(array, index);
-        public override IEnumerator GetEnumerator() => _items.GetEnumerator();
-        public override int IndexOf(object value) => _items.IndexOf(value as T);
+        public override void Clear() { _items.Clear(); }
+        public override bool Contains(object value) { return _items.Contains(value as T); }
+        public override bool Contains(string value) { return IndexOf(value) >= 0; }
+        public override void CopyTo(Array array, int index) { ((ICollection)_items).CopyTo(array, index); }
+        public override IEnumerator GetEnumerator() { return _items.GetEnumerator(); }
+        public override int IndexOf(object value) { return _items.IndexOf(value as T); }
 
-        public override int IndexOf(string parameterName) =>
-            _items.FindIndex(p => string.Equals(p.ParameterName, parameterName, StringComparison.OrdinalIgnoreCase));
+        public override int IndexOf(string parameterName)
+        {
+            return _items.FindIndex(p => string.Equals(p.ParameterName, parameterName, StringComparison.OrdinalIgnoreCase));
+        }
 
-        public override void Insert(int index, object value) => _items.Insert(index, (T)value);
-        public override void Remove(object value) => _items.Remove(value as T);
-        public override void RemoveAt(int index) => _items.RemoveAt(index);
-        public override void RemoveAt(string parameterName) => _items.RemoveAt(Position(parameterName));
-        protected override DbParameter GetParameter(int index) => _items[index];
-        protected override DbParameter GetParameter(string parameterName) => _items[Position(parameterName)];
-        protected override void SetParameter(int index, DbParameter value) => _items[index] = (T)value;
-        protected override void SetParameter(string parameterName, DbParameter value) => _items[Position(parameterName)] = (T)value;
+        public override void Insert(int index, object value) { _items.Insert(index, (T)value); }
+        public override void Remove(object value) { _items.Remove(value as T); }
+        public override void RemoveAt(int index) { _items.RemoveAt(index); }
+        public override void RemoveAt(string parameterName) { _items.RemoveAt(Position(parameterName)); }
+        protected override DbParameter GetParameter(int index) { return _items[index]; }
+        protected override DbParameter GetParameter(string parameterName) { return _items[Position(parameterName)]; }
+        protected override void SetParameter(int index, DbParameter value) { _items[index] = (T)value; }
+        protected override void SetParameter(string parameterName, DbParameter value) { _items[Position(parameterName)] = (T)value; }
 
         int Position(string parameterName)
         {
             int i = IndexOf(parameterName);
-            return i >= 0 ? i : throw new IndexOutOfRangeException("Нет параметра " + parameterName);
+            if (i < 0)
+                throw new IndexOutOfRangeException("Нет параметра " + parameterName);
+            return i;
         }
     }
 }

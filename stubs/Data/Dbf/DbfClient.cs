@@ -1,5 +1,5 @@
 // Стенд-ин: общие соединение, команда и читатель OleDb (Visual FoxPro) и Odbc (dBase) над файлами .dbf.
-// Папку задаёт ключ Data Source, Dbq или DefaultDir строки соединения (без учёта регистра). Параметры
+// Папку задаёт ключ Data Source или Dbq строки соединения (без учёта регистра). Параметры
 // позиционные: значения Parameters по порядку подставляются вместо знаков ?. Значения читателя:
 // C — string (без хвостовых пробелов), N — decimal, D — DateTime, L — bool, пустое поле — DBNull.
 using System;
@@ -13,14 +13,14 @@ namespace Stubs.Data.Dbf
 {
     public abstract class DbfConnection : DbConnection
     {
-        static readonly string[] FolderKeys = { "Data Source", "Dbq", "DefaultDir" };
+        static readonly string[] FolderKeys = { "Data Source", "Dbq" };
 
         readonly bool _odbcRules;
         string _connectionString = "";
         string _folder = "";
         ConnectionState _state;
 
-        private protected DbfConnection(bool odbcRules) { _odbcRules = odbcRules; }
+        internal DbfConnection(bool odbcRules) { _odbcRules = odbcRules; }
 
         public override string ConnectionString
         {
@@ -28,18 +28,18 @@ namespace Stubs.Data.Dbf
             set
             {
                 _connectionString = value ?? "";
-                var builder = new DbConnectionStringBuilder(_odbcRules) { ConnectionString = _connectionString };
+                DbConnectionStringBuilder builder = new DbConnectionStringBuilder(_odbcRules) { ConnectionString = _connectionString };
                 string key = FolderKeys.FirstOrDefault(builder.ContainsKey);
                 _folder = key == null ? "" : Convert.ToString(builder[key]).Trim();
             }
         }
 
-        public override string DataSource => _folder;
-        public override string Database => _folder;
-        public override string ServerVersion => "dBase III";
-        public override ConnectionState State => _state;
+        public override string DataSource { get { return _folder; } }
+        public override string Database { get { return _folder; } }
+        public override string ServerVersion { get { return "dBase III"; } }
+        public override ConnectionState State { get { return _state; } }
 
-        public override void ChangeDatabase(string databaseName) => _folder = databaseName ?? "";
+        public override void ChangeDatabase(string databaseName) { _folder = databaseName ?? ""; }
 
         public override void Open()
         {
@@ -48,10 +48,12 @@ namespace Stubs.Data.Dbf
             _state = ConnectionState.Open;
         }
 
-        public override void Close() => _state = ConnectionState.Closed;
+        public override void Close() { _state = ConnectionState.Closed; }
 
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) =>
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
+        {
             throw new NotSupportedException("Транзакции над файлами .dbf стенд-ин не поддерживает.");
+        }
 
         protected override void Dispose(bool disposing)
         {
@@ -63,11 +65,16 @@ namespace Stubs.Data.Dbf
 
     public abstract class DbfCommand : DbCommand
     {
-        private protected DbfCommand() { }
+        internal DbfCommand()
+        {
+            CommandText = "";
+            CommandTimeout = 30;
+            CommandType = CommandType.Text;
+        }
 
-        public override string CommandText { get; set; } = "";
-        public override int CommandTimeout { get; set; } = 30;
-        public override CommandType CommandType { get; set; } = CommandType.Text;
+        public override string CommandText { get; set; }
+        public override int CommandTimeout { get; set; }
+        public override CommandType CommandType { get; set; }
         public override UpdateRowSource UpdatedRowSource { get; set; }
         public override bool DesignTimeVisible { get; set; }
         protected override DbConnection DbConnection { get; set; }
@@ -79,29 +86,33 @@ namespace Stubs.Data.Dbf
 
         public override int ExecuteNonQuery()
         {
-            Run(out int affected);
+            int affected;
+            Run(out affected);
             return affected;
         }
 
         public override object ExecuteScalar()
         {
-            var table = Run(out _);
+            int affected;
+            DbfTable table = Run(out affected);
             return table != null && table.Rows.Count > 0 && table.Fields.Count > 0 ? table.Rows[0][0] : null;
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            var table = Run(out int affected) ?? new DbfTable();
-            return CreateReader(table, affected, (behavior & CommandBehavior.CloseConnection) != 0 ? DbConnection : null);
+            int affected;
+            DbfTable table = Run(out affected) ?? new DbfTable();
+            return CreateReader(table, (behavior & CommandBehavior.CloseConnection) != 0 ? DbConnection : null);
         }
 
-        private protected abstract DbfDataReader CreateReader(DbfTable table, int affected, DbConnection closeWith);
+        internal abstract DbfDataReader CreateReader(DbfTable table, DbConnection closeWith);
 
         DbfTable Run(out int affected)
         {
-            if (DbConnection is not DbfConnection connection || connection.State != ConnectionState.Open)
+            DbfConnection connection = DbConnection as DbfConnection;
+            if (connection == null || connection.State != ConnectionState.Open)
                 throw new InvalidOperationException("Команде нужно открытое соединение.");
-            var args = new List<object>();
+            List<object> args = new List<object>();
             foreach (DbParameter p in DbParameterCollection)
                 args.Add(p.Value);
             return DbfSql.Execute(connection.DataSource, CommandText, args, out affected);
@@ -111,24 +122,20 @@ namespace Stubs.Data.Dbf
     public abstract class DbfDataReader : WrappedDataReader
     {
         readonly DbfTable _table;
-        readonly int _affected;
         DbConnection _closeWith;
 
-        private protected DbfDataReader(DbfTable table, int affected, DbConnection closeWith)
+        internal DbfDataReader(DbfTable table, DbConnection closeWith)
             : base(ToDataTable(table).CreateDataReader())
         {
             _table = table;
-            _affected = affected;
             _closeWith = closeWith;
         }
-
-        public override int RecordsAffected => _affected;
-        public override string GetDataTypeName(int ordinal) => _table.Fields[ordinal].Type.ToString();
 
         public override void Close()
         {
             base.Close();
-            _closeWith?.Close();
+            if (_closeWith != null)
+                _closeWith.Close();
             _closeWith = null;
         }
 
@@ -138,11 +145,11 @@ namespace Stubs.Data.Dbf
         /// </summary>
         public override DataTable GetSchemaTable()
         {
-            var schema = base.GetSchemaTable();
+            DataTable schema = base.GetSchemaTable();
             for (int i = 0; i < _table.Fields.Count; i++)
             {
-                var f = _table.Fields[i];
-                var row = schema.Rows[i];
+                DbfField f = _table.Fields[i];
+                DataRow row = schema.Rows[i];
                 row["ColumnSize"] = f.Length;
                 if (f.ClrType == typeof(decimal))
                 {
@@ -155,10 +162,10 @@ namespace Stubs.Data.Dbf
 
         static DataTable ToDataTable(DbfTable table)
         {
-            var data = new DataTable();
-            foreach (var f in table.Fields)
+            DataTable data = new DataTable();
+            foreach (DbfField f in table.Fields)
                 data.Columns.Add(f.Name, f.ClrType);
-            foreach (var row in table.Rows)
+            foreach (object[] row in table.Rows)
                 data.Rows.Add(row);
             return data;
         }

@@ -19,13 +19,24 @@ namespace Stubs.Data.Dbf
         public int Length;
         public int Decimals;
 
-        public Type ClrType => Type switch
+        public Type ClrType
         {
-            'N' or 'F' => typeof(decimal),
-            'D' => typeof(DateTime),
-            'L' => typeof(bool),
-            _ => typeof(string)
-        };
+            get
+            {
+                switch (Type)
+                {
+                    case 'N':
+                    case 'F':
+                        return typeof(decimal);
+                    case 'D':
+                        return typeof(DateTime);
+                    case 'L':
+                        return typeof(bool);
+                    default:
+                        return typeof(string);
+                }
+            }
+        }
     }
 
     /// <summary>
@@ -42,14 +53,20 @@ namespace Stubs.Data.Dbf
         const byte Cp866Driver = 0x65;
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
-        static DbfFile() => Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        static DbfFile()
+        {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
 
         // Кодовая страница по байту драйвера языка: 0xC9 — cp1251, иначе cp866.
-        static Encoding EncodingOf(byte driver) => Encoding.GetEncoding(driver == 0xC9 ? 1251 : 866);
+        static Encoding EncodingOf(byte driver)
+        {
+            return Encoding.GetEncoding(driver == 0xC9 ? 1251 : 866);
+        }
 
         public static void Create(string path, IList<DbfField> fields)
         {
-            var header = new byte[32 + 32 * fields.Count + 2];
+            byte[] header = new byte[32 + 32 * fields.Count + 2];
             header[0] = 3;
             SetDateAndCount(header, 0);
             BitConverter.GetBytes((short)(header.Length - 1)).CopyTo(header, 8);
@@ -57,35 +74,39 @@ namespace Stubs.Data.Dbf
             header[29] = Cp866Driver;
             for (int i = 0, at = 32; i < fields.Count; i++, at += 32)
             {
-                var name = EncodingOf(Cp866Driver).GetBytes(fields[i].Name);
+                byte[] name = EncodingOf(Cp866Driver).GetBytes(fields[i].Name);
                 Array.Copy(name, 0, header, at, Math.Min(name.Length, 10));
                 header[at + 11] = (byte)fields[i].Type;
                 header[at + 16] = (byte)fields[i].Length;
                 header[at + 17] = (byte)fields[i].Decimals;
             }
-            header[^2] = 0x0D;
-            header[^1] = 0x1A;
-            using var fs = new FileStream(path, FileMode.CreateNew, FileAccess.Write);
-            fs.Write(header);
+            header[header.Length - 2] = 0x0D;
+            header[header.Length - 1] = 0x1A;
+            using (FileStream fs = new FileStream(path, FileMode.CreateNew, FileAccess.Write))
+                fs.Write(header);
         }
 
         public static DbfTable Read(string path)
         {
-            using var fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            var table = new DbfTable();
-            ReadHeader(fs, table.Fields, out int count, out int recordLength, out var enc);
-            var record = new byte[recordLength];
-            for (int i = 0; i < count && fs.Read(record, 0, recordLength) == recordLength; i++)
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                if (record[0] == '*')
-                    continue;
-                string text = enc.GetString(record);
-                var row = new object[table.Fields.Count];
-                for (int k = 0, at = 1; k < row.Length; at += table.Fields[k].Length, k++)
-                    row[k] = Parse(table.Fields[k], text.Substring(at, table.Fields[k].Length));
-                table.Rows.Add(row);
+                DbfTable table = new DbfTable();
+                int count, recordLength;
+                Encoding enc;
+                ReadHeader(fs, table.Fields, out count, out recordLength, out enc);
+                byte[] record = new byte[recordLength];
+                for (int i = 0; i < count && fs.Read(record, 0, recordLength) == recordLength; i++)
+                {
+                    if (record[0] == '*')
+                        continue;
+                    string text = enc.GetString(record);
+                    object[] row = new object[table.Fields.Count];
+                    for (int k = 0, at = 1; k < row.Length; at += table.Fields[k].Length, k++)
+                        row[k] = Parse(table.Fields[k], text.Substring(at, table.Fields[k].Length));
+                    table.Rows.Add(row);
+                }
+                return table;
             }
-            return table;
         }
 
         /// <summary>
@@ -93,31 +114,38 @@ namespace Stubs.Data.Dbf
         /// </summary>
         public static void Append(string path, IList<string> columns, IList<object> values)
         {
-            using var fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite);
-            var fields = new List<DbfField>();
-            ReadHeader(fs, fields, out int count, out int recordLength, out var enc);
-            var byField = new object[fields.Count];
-            for (int c = 0; c < columns.Count; c++)
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.ReadWrite))
             {
-                int k = fields.FindIndex(f => string.Equals(f.Name, FieldName(columns[c]), StringComparison.OrdinalIgnoreCase));
-                if (k < 0)
-                    throw new InvalidOperationException("В таблице " + Path.GetFileName(path) + " нет поля " + columns[c]);
-                byField[k] = values[c];
+                List<DbfField> fields = new List<DbfField>();
+                int count, recordLength;
+                Encoding enc;
+                ReadHeader(fs, fields, out count, out recordLength, out enc);
+                object[] byField = new object[fields.Count];
+                for (int c = 0; c < columns.Count; c++)
+                {
+                    int k = fields.FindIndex(f => string.Equals(f.Name, FieldName(columns[c]), StringComparison.OrdinalIgnoreCase));
+                    if (k < 0)
+                        throw new InvalidOperationException("В таблице " + Path.GetFileName(path) + " нет поля " + columns[c]);
+                    byField[k] = values[c];
+                }
+                string text = " " + string.Concat(fields.Select((f, k) => Format(f, byField[k])));
+                fs.Position += (long)count * recordLength;
+                fs.Write(enc.GetBytes(text));
+                fs.WriteByte(0x1A);
+                byte[] head = new byte[8];
+                SetDateAndCount(head, count + 1);
+                fs.Position = 1;
+                fs.Write(head, 1, 7);
             }
-            string text = " " + string.Concat(fields.Select((f, k) => Format(f, byField[k])));
-            fs.Position += (long)count * recordLength;
-            fs.Write(enc.GetBytes(text));
-            fs.WriteByte(0x1A);
-            var head = new byte[8];
-            SetDateAndCount(head, count + 1);
-            fs.Position = 1;
-            fs.Write(head, 1, 7);
         }
 
         /// <summary>
         /// Имя поля так, как оно хранится: не длиннее 10 знаков, заглавными буквами.
         /// </summary>
-        public static string FieldName(string name) => (name.Length > 10 ? name.Substring(0, 10) : name).ToUpperInvariant();
+        public static string FieldName(string name)
+        {
+            return (name.Length > 10 ? name.Substring(0, 10) : name).ToUpperInvariant();
+        }
 
         static void SetDateAndCount(byte[] header, int count)
         {
@@ -130,13 +158,13 @@ namespace Stubs.Data.Dbf
         // Читает заголовок и описания полей; поток остаётся на первой записи.
         static void ReadHeader(Stream fs, List<DbfField> fields, out int count, out int recordLength, out Encoding enc)
         {
-            var head = new byte[32];
+            byte[] head = new byte[32];
             fs.ReadExactly(head);
             count = BitConverter.ToInt32(head, 4);
             int headerLength = BitConverter.ToUInt16(head, 8);
             recordLength = BitConverter.ToUInt16(head, 10);
             enc = EncodingOf(head[29]);
-            var desc = new byte[32];
+            byte[] desc = new byte[32];
             while (fs.Position + 32 <= headerLength && fs.Read(desc, 0, 32) == 32 && desc[0] != 0x0D)
             {
                 int end = Array.IndexOf(desc, (byte)0, 0, 11);
@@ -160,9 +188,11 @@ namespace Stubs.Data.Dbf
             {
                 case 'N':
                 case 'F':
-                    return decimal.TryParse(t, NumberStyles.Float, Inv, out var d) ? d : DBNull.Value;
+                    decimal d;
+                    return decimal.TryParse(t, NumberStyles.Float, Inv, out d) ? d : DBNull.Value;
                 case 'D':
-                    return DateTime.TryParseExact(t, "yyyyMMdd", Inv, DateTimeStyles.None, out var dt) ? dt : DBNull.Value;
+                    DateTime dt;
+                    return DateTime.TryParseExact(t, "yyyyMMdd", Inv, DateTimeStyles.None, out dt) ? dt : DBNull.Value;
                 case 'L':
                     return "TtYy".IndexOf(t[0]) >= 0 ? true : "FfNn".IndexOf(t[0]) >= 0 ? false : DBNull.Value;
                 default:
@@ -178,15 +208,16 @@ namespace Stubs.Data.Dbf
             {
                 case 'N':
                 case 'F':
-                    var d = Math.Round(Convert.ToDecimal(v, Inv), f.Decimals, MidpointRounding.AwayFromZero);
+                    decimal d = Math.Round(Convert.ToDecimal(v, Inv), f.Decimals, MidpointRounding.AwayFromZero);
                     string n = d.ToString("F" + f.Decimals, Inv);
                     if (n.Length > f.Length)
                         throw new ArgumentException("Значение " + n + " не помещается в поле " + f.Name + " N(" + f.Length + "," + f.Decimals + ")");
                     return n.PadLeft(f.Length);
                 case 'D':
-                    return (v is DateOnly date ? date.ToDateTime(TimeOnly.MinValue) : Convert.ToDateTime(v, Inv)).ToString("yyyyMMdd", Inv);
+                    return (v is DateOnly ? ((DateOnly)v).ToDateTime(TimeOnly.MinValue) : Convert.ToDateTime(v, Inv)).ToString("yyyyMMdd", Inv);
                 case 'L':
-                    bool b = v is string s ? s.Trim().Length > 0 && "TtYy1".IndexOf(s.Trim()[0]) >= 0 : Convert.ToBoolean(v, Inv);
+                    string s = v as string;
+                    bool b = s != null ? s.Trim().Length > 0 && "TtYy1".IndexOf(s.Trim()[0]) >= 0 : Convert.ToBoolean(v, Inv);
                     return b ? "T" : "F";
                 default:
                     string c = Convert.ToString(v, Inv);

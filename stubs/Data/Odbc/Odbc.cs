@@ -12,9 +12,7 @@ namespace System.Data.Odbc
 
         public OdbcConnection(string connectionString) : base(true) { ConnectionString = connectionString; }
 
-        public new OdbcCommand CreateCommand() => new OdbcCommand(null, this);
-
-        protected override DbCommand CreateDbCommand() => CreateCommand();
+        protected override DbCommand CreateDbCommand() { return new OdbcCommand(null, this); }
     }
 
     public sealed class OdbcCommand : DbfCommand
@@ -22,8 +20,6 @@ namespace System.Data.Odbc
         readonly OdbcParameterCollection _parameters = new OdbcParameterCollection();
 
         public OdbcCommand() { }
-
-        public OdbcCommand(string cmdText) { CommandText = cmdText; }
 
         public OdbcCommand(string cmdText, OdbcConnection connection)
         {
@@ -37,29 +33,24 @@ namespace System.Data.Odbc
             set { DbConnection = value; }
         }
 
-        public new OdbcParameterCollection Parameters => _parameters;
-        protected override DbParameterCollection DbParameterCollection => _parameters;
+        protected override DbParameterCollection DbParameterCollection { get { return _parameters; } }
 
-        public new OdbcDataReader ExecuteReader() => (OdbcDataReader)base.ExecuteReader();
+        protected override DbParameter CreateDbParameter() { return new OdbcParameter(); }
 
-        public new OdbcDataReader ExecuteReader(CommandBehavior behavior) => (OdbcDataReader)base.ExecuteReader(behavior);
-
-        protected override DbParameter CreateDbParameter() => new OdbcParameter();
-
-        private protected override DbfDataReader CreateReader(DbfTable table, int affected, DbConnection closeWith) =>
-            new OdbcDataReader(table, affected, closeWith);
+        internal override DbfDataReader CreateReader(DbfTable table, DbConnection closeWith)
+        {
+            return new OdbcDataReader(table, closeWith);
+        }
     }
 
     public sealed class OdbcDataReader : DbfDataReader
     {
-        internal OdbcDataReader(DbfTable table, int affected, DbConnection closeWith) : base(table, affected, closeWith) { }
+        internal OdbcDataReader(DbfTable table, DbConnection closeWith) : base(table, closeWith) { }
     }
 
     public sealed class OdbcParameter : StubParameter
     {
         public OdbcParameter() { }
-
-        public OdbcParameter(string name, object value) : base(name, value) { }
     }
 
     public sealed class OdbcParameterCollection : StubParameterCollection<OdbcParameter>

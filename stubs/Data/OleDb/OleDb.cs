@@ -12,9 +12,7 @@ namespace System.Data.OleDb
 
         public OleDbConnection(string connectionString) : base(false) { ConnectionString = connectionString; }
 
-        public new OleDbCommand CreateCommand() => new OleDbCommand(null, this);
-
-        protected override DbCommand CreateDbCommand() => CreateCommand();
+        protected override DbCommand CreateDbCommand() { return new OleDbCommand(null, this); }
     }
 
     public sealed class OleDbCommand : DbfCommand
@@ -22,8 +20,6 @@ namespace System.Data.OleDb
         readonly OleDbParameterCollection _parameters = new OleDbParameterCollection();
 
         public OleDbCommand() { }
-
-        public OleDbCommand(string cmdText) { CommandText = cmdText; }
 
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
@@ -37,22 +33,20 @@ namespace System.Data.OleDb
             set { DbConnection = value; }
         }
 
-        public new OleDbParameterCollection Parameters => _parameters;
-        protected override DbParameterCollection DbParameterCollection => _parameters;
+        public new OleDbParameterCollection Parameters { get { return _parameters; } }
+        protected override DbParameterCollection DbParameterCollection { get { return _parameters; } }
 
-        public new OleDbDataReader ExecuteReader() => (OleDbDataReader)base.ExecuteReader();
+        protected override DbParameter CreateDbParameter() { return new OleDbParameter(); }
 
-        public new OleDbDataReader ExecuteReader(CommandBehavior behavior) => (OleDbDataReader)base.ExecuteReader(behavior);
-
-        protected override DbParameter CreateDbParameter() => new OleDbParameter();
-
-        private protected override DbfDataReader CreateReader(DbfTable table, int affected, DbConnection closeWith) =>
-            new OleDbDataReader(table, affected, closeWith);
+        internal override DbfDataReader CreateReader(DbfTable table, DbConnection closeWith)
+        {
+            return new OleDbDataReader(table, closeWith);
+        }
     }
 
     public sealed class OleDbDataReader : DbfDataReader
     {
-        internal OleDbDataReader(DbfTable table, int affected, DbConnection closeWith) : base(table, affected, closeWith) { }
+        internal OleDbDataReader(DbfTable table, DbConnection closeWith) : base(table, closeWith) { }
     }
 
     public sealed class OleDbParameter : StubParameter

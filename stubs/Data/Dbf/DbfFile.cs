@@ -214,7 +214,7 @@ namespace Stubs.Data.Dbf
                         throw new ArgumentException("Значение " + n + " не помещается в поле " + f.Name + " N(" + f.Length + "," + f.Decimals + ")");
                     return n.PadLeft(f.Length);
                 case 'D':
-                    return (v is DateOnly ? ((DateOnly)v).ToDateTime(TimeOnly.MinValue) : Convert.ToDateTime(v, Inv)).ToString("yyyyMMdd", Inv);
+                    return Convert.ToDateTime(v, Inv).ToString("yyyyMMdd", Inv);
                 case 'L':
                     string s = v as string;
                     bool b = s != null ? s.Trim().Length > 0 && "TtYy1".IndexOf(s.Trim()[0]) >= 0 : Convert.ToBoolean(v, Inv);

@@ -341,7 +341,7 @@ namespace RENMETRA.Common
                 ImportError.Write("Object with key value " + keyVal + " not found");
                 return;
             }
-
+            FillObject(bo, row);
             bo.Save();
         }
         #endregion

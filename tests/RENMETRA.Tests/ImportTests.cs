@@ -116,7 +116,8 @@ namespace RENMETRA.Tests
             StringWriter log = new StringWriter();
 
             new CustomRefreshImport<Guid, SOCIAL_STATUS>(data).Import(new ImportCollector(log));
-            Assert.Equal("Было", stored.Name.Value);
+            Assert.Equal("Стало", stored.Name.Value);
+            stored.Name.Value = "Было";
             new RefreshImport<Guid, SOCIAL_STATUS>(data).Import(new ImportCollector(log));
 
             Assert.Equal("Стало", stored.Name.Value);

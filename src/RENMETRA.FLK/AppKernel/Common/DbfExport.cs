@@ -76,8 +76,9 @@ namespace RENMETRA.Common
                     columnType = "L";
                 else if (code >= TypeCode.SByte && code <= TypeCode.Decimal)
                 {
-                    // длина поля N вмещает знак и точку; точность не известна — самое широкое поле
-                    if (precision > 0)
+                    // длина поля N вмещает знак и точку; точность не известна или масштаб не применим
+                    // (255 у целых и float в SQL Server) — самое широкое поле
+                    if (precision > 0 && scale <= precision)
                         columnType = "N(" + Math.Min(precision + 2, 20) + "," + scale + ")";
                     else
                         columnType = code <= TypeCode.UInt64 ? "N(20,0)" : "N(20,6)";

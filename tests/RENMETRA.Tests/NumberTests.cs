@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using RENMETRA.Entities;
 using RENMETRA.Entities.ImportExport;
 using RENMETRA.Processes;
@@ -22,6 +23,17 @@ namespace RENMETRA.Tests
             Assert.Equal(1, GEN_NUMBERS.GenerateNumber(2, name));
             Assert.Equal(3, GEN_NUMBERS.GenerateNumber(1, name));
             Assert.Equal(2, GEN_NUMBERS.GenerateNumber(2, name));
+
+            // Одновременные вызовы получают разные номера
+            int[][] numbers = { new int[10000], new int[10000] };
+            Thread[] threads = numbers.Select(own => new Thread(() =>
+            {
+                for (int i = 0; i < own.Length; i++)
+                    own[i] = GEN_NUMBERS.GenerateNumber(3, name);
+            })).ToArray();
+            foreach (Thread t in threads) t.Start();
+            foreach (Thread t in threads) t.Join();
+            Assert.Equal(Enumerable.Range(1, 20000), numbers.SelectMany(n => n).OrderBy(n => n));
         }
 
         [Fact]

@@ -56,24 +56,30 @@ namespace RENMETRA.Entities
         
         #region Queries
 
+		/// <summary>Блокировка счётчиков: номер выдаётся одному вызывающему</summary>
+		private static readonly object s_GenerateLock = new object();
+
 		public static int GenerateNumber(int entityID, string numberName)
 		{
-			// Счётчик сущности с этим именем; нет — начинается с 1
-			GEN_NUMBERS counter = null;
-			foreach (GEN_NUMBERS gn in Kernel.Select(od, Apartment.Default, new EqualLexem("NumberName", numberName)))
-				if (Equals(gn.EntityID.Value, entityID))
-					counter = gn;
-			if (counter == null)
+			lock (s_GenerateLock)
 			{
-				counter = new GEN_NUMBERS();
-				counter.EntityID.Value = entityID;
-				counter.NumberName.Value = numberName;
-				counter.NextNumber.Value = 1;
+				// Счётчик сущности с этим именем; нет — начинается с 1
+				GEN_NUMBERS counter = null;
+				foreach (GEN_NUMBERS gn in Kernel.Select(od, Apartment.Default, new EqualLexem("NumberName", numberName)))
+					if (Equals(gn.EntityID.Value, entityID))
+						counter = gn;
+				if (counter == null)
+				{
+					counter = new GEN_NUMBERS();
+					counter.EntityID.Value = entityID;
+					counter.NumberName.Value = numberName;
+					counter.NextNumber.Value = 1;
+				}
+				int number = (int)counter.NextNumber.Value;
+				counter.NextNumber.Value = number + 1;
+				counter.Save();
+				return number;
 			}
-			int number = (int)counter.NextNumber.Value;
-			counter.NextNumber.Value = number + 1;
-			counter.Save();
-			return number;
 		}
 
 		public static string GenerateFormatNumber(int EntityID, string nameFormat, string displayFormat, params object[] args)

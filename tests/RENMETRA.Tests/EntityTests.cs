@@ -176,6 +176,8 @@ namespace RENMETRA.Tests
         public void ObjectHistoryRecordDefinesCommandsPerRequestType()
         {
             RENMETRA.Entities.ObjectHistoryRecord record = new RENMETRA.Entities.ObjectHistoryRecord();
+            Guid tracked = Guid.NewGuid();
+            record[GEst.Entities.ObjectHistoryRecord.IaObjectID] = tracked;
             string Names(CommandsRequestType type)
             {
                 CommandCollection commands = new CommandCollection();
@@ -187,7 +189,7 @@ namespace RENMETRA.Tests
             Assert.Equal("ViewChanges", Names(CommandsRequestType.DoubleClick));
             Assert.Equal("ViewChanges", Names(CommandsRequestType.Group));
             Assert.Equal("", Names(CommandsRequestType.Define));
-            Assert.Equal(record.PrimaryKeyValue, new Lexem("ObjectID").Value(record));
+            Assert.Equal(tracked, new Lexem("ObjectID").Value(record));
         }
     }
 }

@@ -51,8 +51,6 @@ namespace RENMETRA.Entities
 
         public override void DefineCommands(CommandCollection collection, BaseObject bo, string context, CommandsRequestType requestType)
         {
-            if (bo != null && bo.PrimaryKeyValue != null)
-                bo[GEst.Entities.ObjectHistoryRecord.IaObjectID] = bo.PrimaryKeyValue;
             if (collection == null || requestType == CommandsRequestType.Define)
                 return;
             

@@ -1,3 +1,4 @@
+using System;
 using GEst.Common;
 using GEst.Common.Collections;
 using GEst.Expression;
@@ -21,9 +22,15 @@ namespace RENMETRA.Common
 
         internal static BaseObjectList SelectExt<T>(PathsCollection pc, int top, int skip, ILexem condition) { return SelectExt<T>(pc, null, top, skip, condition); }
 
+        /// <summary>Страница запроса: skip объектов пропускается, затем не больше top (0 — без ограничения);
+        /// объекты в памяти загружены целиком, пути pc их не дополняют</summary>
         internal static BaseObjectList SelectExt<T>(PathsCollection pc, Apartment ap, int top, int skip, ILexem condition)
         {
-            return Kernel.Select(s_MetaObject, ap ?? Apartment.Default, condition);
+            BaseObjectList list = Kernel.Select(s_MetaObject, ap ?? Apartment.Default, condition);
+            list.RemoveRange(0, Math.Min(skip, list.Count));
+            if (top > 0 && list.Count > top)
+                list.RemoveRange(top, list.Count - top);
+            return list;
         }
     }
 

@@ -12,6 +12,9 @@ namespace RENMETRA.Entities.ImportExport
         
         public static string GetDBFTalonNum(Guid EventID)
         {
+            // Статический конструктор задаёт номер только первому потоку; в других нумерация тоже с 1
+            if (CurrentNumber == 0)
+                CurrentNumber = 1;
             if (EventToTalon == null)
                 EventToTalon = new SortedList<Guid, string>();
             string talon;

@@ -47,7 +47,17 @@ namespace RENMETRA.Common
             TCommand cmd = new TCommand();
             cmd.Connection = CreateConnection(dataSource);
             cmd.CommandText = commandText;
-            return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            try
+            {
+                return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                // читателя нет — соединение закрывается здесь
+                cmd.Connection.Dispose();
+                cmd.Dispose();
+                throw;
+            }
         }
 
         public static DataTable GetTable(string dataSource, string commandText)

@@ -32,7 +32,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Уникальный код записи
-	    /// /// </summary>
+	    /// </summary>
 	    public GuidField LpuLoginID		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -43,7 +43,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Логин пользователя
-	    /// /// </summary>
+	    /// </summary>
 	    public StringField Login		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -54,7 +54,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Пароль входа
-	    /// /// </summary>
+	    /// </summary>
 	    public StringField Password		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -67,7 +67,7 @@ namespace RENMETRA.Entities
 				
 				/// <summary>
 		/// МО, к которому принадлежит данная запись
-		/// /// </summary>
+		/// </summary>
 	    public LPU_MAIN LpuMain {
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
@@ -81,7 +81,7 @@ namespace RENMETRA.Entities
 				
 				/// <summary>
 		/// МО, к которому  МО должно доступится
-		/// /// </summary>
+		/// </summary>
 	    public LPU_MAIN OwnerLpu {
 			[global::System.Diagnostics.DebuggerHidden]
 	        get

@@ -33,7 +33,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Дата создания услуги
-	    /// /// </summary>
+	    /// </summary>
 	    public DateTimeField DateCreate		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -44,7 +44,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Название документа
-	    /// /// </summary>
+	    /// </summary>
 	    public StringField NameDoc		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -57,7 +57,7 @@ namespace RENMETRA.Entities
 				
 				/// <summary>
 		/// Создатель документа
-		/// /// </summary>
+		/// </summary>
 	    public BASE_USERS Creator {
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
@@ -71,7 +71,7 @@ namespace RENMETRA.Entities
 				
 				/// <summary>
 		/// Ссылка на пациента
-		/// /// </summary>
+		/// </summary>
 	    public PATIENT Patient {
 			[global::System.Diagnostics.DebuggerHidden]
 	        get

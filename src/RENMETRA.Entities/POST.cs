@@ -47,7 +47,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Локальный первичный ключ Classifier Post
-	    /// /// </summary>
+	    /// </summary>
 	    public IntField UniqueId		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -58,7 +58,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Общий идентификатор записи в классификаторе Post
-	    /// /// </summary>
+	    /// </summary>
 	    public GuidField PostID		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -69,7 +69,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Имя
-	    /// /// </summary>
+	    /// </summary>
 	    public StringField FirstName		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -80,7 +80,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Фамилия
-	    /// /// </summary>
+	    /// </summary>
 	    public StringField LastName		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -91,7 +91,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Отчество
-	    /// /// </summary>
+	    /// </summary>
 	    public StringField FatherName		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -101,7 +101,7 @@ namespace RENMETRA.Entities
 
 		/// <summary>
 	    /// Наименование должности
-	    /// /// </summary>
+	    /// </summary>
 	    public StringField Name		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -114,7 +114,7 @@ namespace RENMETRA.Entities
 				
 				/// <summary>
 		/// Тип доктора
-		/// /// </summary>
+		/// </summary>
 	    public POST_TYPE PostType {
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
@@ -128,7 +128,7 @@ namespace RENMETRA.Entities
 				
 				/// <summary>
 		/// Специальность доктора
-		/// /// </summary>
+		/// </summary>
 	    public SPECIALITY Speciality {
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
@@ -142,7 +142,7 @@ namespace RENMETRA.Entities
 				
 				/// <summary>
 		/// Филиал, где доктор работает
-		/// /// </summary>
+		/// </summary>
 	    public LPU_BRANCH LpuBranch {
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
@@ -156,7 +156,7 @@ namespace RENMETRA.Entities
 				
 				/// <summary>
 		/// МО, где доктор работает
-		/// /// </summary>
+		/// </summary>
 	    public LPU_MAIN LpuMain {
 			[global::System.Diagnostics.DebuggerHidden]
 	        get
@@ -170,7 +170,7 @@ namespace RENMETRA.Entities
 				
 				/// <summary>
 		/// Пользователь!
-		/// /// </summary>
+		/// </summary>
 	    public USERS User {
 			[global::System.Diagnostics.DebuggerHidden]
 	        get

@@ -1,4 +1,4 @@
-// Сгенерированная половина класса SPECIALITY: описание сущности, индексы узлов, шаги и конструкторы.
+// Сгенерированная половина класса SPECIALITY: описание сущности, индексы узлов и шаги.
 using GEst.Common;
 using GEst.Common.Collections;
 using GEst.Common.Fields;

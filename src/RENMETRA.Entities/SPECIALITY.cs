@@ -36,7 +36,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Идентификатор
-	    /// /// </summary>
+	    /// </summary>
 	    public GuidField SpecialityID		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -47,7 +47,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Код
-	    /// /// </summary>
+	    /// </summary>
 	    public StringField Code		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -58,7 +58,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Наименование
-	    /// /// </summary>
+	    /// </summary>
 	    public StringField Name		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -69,7 +69,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Код МЗ
-	    /// /// </summary>
+	    /// </summary>
 	    public StringField CodeMz		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 
@@ -80,7 +80,7 @@ namespace RENMETRA.Entities
 						
 		/// <summary>
 	    /// Код для филлтра Тфомс
-	    /// /// </summary>
+	    /// </summary>
 	    public IntField TFomsCode		{
 	      [global::System.Diagnostics.DebuggerHidden]
 		  get { 

@@ -19,7 +19,7 @@ namespace RENMETRA.Entities
             NodeDescription.Attr("Teenagers", typeof(IntField)),
             NodeDescription.Attr("Missions", typeof(IntField)),
             NodeDescription.Attr("Division", typeof(IntField)),
-            NodeDescription.Attr("PersonsFromDORDEREL", typeof(IntField)),
+            NodeDescription.Attr("PersonsFromRKB", typeof(IntField)),
             NodeDescription.Attr("HospRajonRT", typeof(IntField)),
             NodeDescription.Attr("HospKazan", typeof(IntField)),
             NodeDescription.Attr("HospPlan", typeof(IntField)),
@@ -36,7 +36,7 @@ namespace RENMETRA.Entities
             iaTeenagers = od.IndexOf("Teenagers"),
             iaMissions = od.IndexOf("Missions"),
             iaDivision = od.IndexOf("Division"),
-            iaPersonsFromDORDEREL = od.IndexOf("PersonsFromDORDEREL"),
+            iaPersonsFromRKB = od.IndexOf("PersonsFromRKB"),
             iaHospRajonRT = od.IndexOf("HospRajonRT"),
             iaHospKazan = od.IndexOf("HospKazan"),
             iaHospPlan = od.IndexOf("HospPlan"),
@@ -44,7 +44,7 @@ namespace RENMETRA.Entities
             iaPhysicalPersonsID = od.IndexOf("PhysicalPersonsID"),
             iaHospSum = od.IndexOf("HospSum"),
             iaPersonsSum = od.IndexOf("PersonsSum");
-        protected static StepInt siaStartDate, siaEndDate, siaPersonsFromRajonRT, siaPersonsFromKazan, siaPersonsFromRajonAnother, siaTeenagers, siaMissions, siaDivision, siaPersonsFromDORDEREL, siaHospRajonRT, siaHospKazan, siaHospPlan, siaHospCito, siaPhysicalPersonsID, siaHospSum, siaPersonsSum;
+        protected static StepInt siaStartDate, siaEndDate, siaPersonsFromRajonRT, siaPersonsFromKazan, siaPersonsFromRajonAnother, siaTeenagers, siaMissions, siaDivision, siaPersonsFromRKB, siaHospRajonRT, siaHospKazan, siaHospPlan, siaHospCito, siaPhysicalPersonsID, siaHospSum, siaPersonsSum;
 
         DateTimeField _startdate { get { return (DateTimeField)GetField(iaStartDate); } }
         DateTimeField _enddate { get { return (DateTimeField)GetField(iaEndDate); } }
@@ -54,7 +54,7 @@ namespace RENMETRA.Entities
         IntField _teenagers { get { return (IntField)GetField(iaTeenagers); } }
         IntField _missions { get { return (IntField)GetField(iaMissions); } }
         IntField _division { get { return (IntField)GetField(iaDivision); } }
-        IntField _personsfromrkb { get { return (IntField)GetField(iaPersonsFromDORDEREL); } }
+        IntField _personsfromrkb { get { return (IntField)GetField(iaPersonsFromRKB); } }
         IntField _hosprajonrt { get { return (IntField)GetField(iaHospRajonRT); } }
         IntField _hospkazan { get { return (IntField)GetField(iaHospKazan); } }
         IntField _hospplan { get { return (IntField)GetField(iaHospPlan); } }

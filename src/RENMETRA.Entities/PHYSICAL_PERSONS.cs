@@ -66,7 +66,7 @@ namespace RENMETRA.Entities
 			get { return _division; }
 		}
 
-		public IntField PersonsFromDORDEREL
+		public IntField PersonsFromRKB
 		{
 			get { return _personsfromrkb; }
 		}
@@ -118,7 +118,7 @@ namespace RENMETRA.Entities
 			siaTeenagers = new GEst.Expression.StepInt(iaTeenagers);
 			siaMissions = new GEst.Expression.StepInt(iaMissions);
 			siaDivision = new GEst.Expression.StepInt(iaDivision);
-			siaPersonsFromDORDEREL = new GEst.Expression.StepInt(iaPersonsFromDORDEREL);
+			siaPersonsFromRKB = new GEst.Expression.StepInt(iaPersonsFromRKB);
 			siaHospRajonRT = new GEst.Expression.StepInt(iaHospRajonRT);
 			siaHospKazan = new GEst.Expression.StepInt(iaHospKazan);
 			siaHospPlan = new GEst.Expression.StepInt(iaHospPlan);

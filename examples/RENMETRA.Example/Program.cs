@@ -1,5 +1,6 @@
 using System;
 using GEst.Common;
+using RENMETRA.Common;
 using RENMETRA.Entities;
 
 namespace RENMETRA.Example
@@ -22,7 +23,7 @@ namespace RENMETRA.Example
 
             CITY kazan = new CITY();
             kazan.Name.Value = "Казань";
-            kazan.Code.Value = "16000001000";
+            kazan.Code.Value = AdrConsts.KazanCityCode;
             kazan.Region = tatarstan;
             kazan.Country = russia;
             kazan.Save();

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
@@ -125,7 +124,7 @@ namespace RENMETRA.Tests
             string table = "dbf_export_" + Guid.NewGuid().ToString("N");
             string target = Path.Combine(dir, "out.dbf");
             File.WriteAllText(target, "старый файл");
-            using (SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["VCSQLServer"]))
+            using (SqlConnection conn = new SqlConnection(ImportConfiguration.VCSQLServer))
             {
                 conn.Open();
                 new SqlCommand("CREATE TABLE " + table + " (name text, code varchar(15), summa numeric(10,2), num int, born date, alive boolean)", conn).ExecuteNonQuery();

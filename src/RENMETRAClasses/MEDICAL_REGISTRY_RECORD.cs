@@ -17,7 +17,7 @@ namespace RENMETRA.Entities
 	[Serializable]
 	public class MEDICAL_REGISTRY_RECORD : RENMETRA_RECORD
 	{
-		// Недостающие объявления: описание сущности, индексы узлов и шаги
+		// Описание сущности, индексы узлов и шаги
 		static readonly MetaObject od = new MetaObject(typeof(MEDICAL_REGISTRY_RECORD), 116, "Записи медицинского реестра", MetaObject.Of(typeof(RENMETRA_RECORD)),
 			NodeDescription.Parent("Patient", "PATIENT"),
 			NodeDescription.Child("MedicalSymptomes", "MEDICAL_SYMPTOM_RESULT", "MedicalRegistryRecord"),

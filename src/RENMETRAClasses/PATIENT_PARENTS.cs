@@ -19,7 +19,7 @@ namespace RENMETRA.Entities
     [Serializable]
     public class PATIENT_PARENTS : RENMETRADataObject
     {
-        // Недостающие объявления: описание сущности, индексы узлов и шаги
+        // Описание сущности, индексы узлов и шаги
         static readonly MetaObject od = new MetaObject(typeof(PATIENT_PARENTS), 128, "Родители пациентов", null,
             NodeDescription.Key("PatientParentsID", typeof(GuidField)),
             NodeDescription.Attr("FirstName", typeof(StringField)),

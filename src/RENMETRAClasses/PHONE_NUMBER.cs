@@ -19,7 +19,7 @@ namespace RENMETRA.Entities
     [Serializable]
     public class PHONE_NUMBER : RENMETRADataObject
     {
-        // Недостающие объявления: описание сущности, индексы узлов и шаги
+        // Описание сущности, индексы узлов и шаги
         static readonly MetaObject od = new MetaObject(typeof(PHONE_NUMBER), 130, "Телефоны", null,
             NodeDescription.Key("PhoneNumberID", typeof(GuidField)),
             NodeDescription.Attr("Number", typeof(StringField)),

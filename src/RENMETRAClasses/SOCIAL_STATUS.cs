@@ -19,7 +19,7 @@ namespace RENMETRA.Entities
     [Serializable]
     public class SOCIAL_STATUS : RENMETRADataObject
     {
-        // Недостающие объявления: описание сущности, индексы узлов и шаги
+        // Описание сущности, индексы узлов и шаги
         static readonly MetaObject od = new MetaObject(typeof(SOCIAL_STATUS), 143, "Социальные статусы", null,
             NodeDescription.Key("SocialStatusID", typeof(GuidField)),
             NodeDescription.Attr("Code", typeof(StringField)),

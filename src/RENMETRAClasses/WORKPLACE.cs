@@ -19,7 +19,7 @@ namespace RENMETRA.Entities
     [Serializable]
     public class WORKPLACE : RENMETRADataObject
     {
-        // Недостающие объявления: описание сущности, индексы узлов и шаги
+        // Описание сущности, индексы узлов и шаги
         static readonly MetaObject od = new MetaObject(typeof(WORKPLACE), 150, "Места работы", null,
             NodeDescription.Key("WorkplaceID", typeof(GuidField)),
             NodeDescription.Attr("Code", typeof(StringField)),

@@ -19,7 +19,7 @@ namespace RENMETRA.Entities
     [Serializable]
     public class WORKPLACE_BRANCH : RENMETRADataObject
     {
-        // Недостающие объявления: описание сущности, индексы узлов и шаги
+        // Описание сущности, индексы узлов и шаги
         static readonly MetaObject od = new MetaObject(typeof(WORKPLACE_BRANCH), 151, "Отрасли мест работы", null,
             NodeDescription.Key("WorkplaceBranchID", typeof(GuidField)),
             NodeDescription.Attr("Name", typeof(StringField)),

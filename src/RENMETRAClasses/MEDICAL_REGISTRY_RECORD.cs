@@ -86,8 +86,7 @@ namespace RENMETRA.Entities
 
 		public override PathsCollection GetRequiredAttributes(GEst.RequiredAttributeContext context)
 		{
-			PathsCollection ret = new PathsCollection(new BoolExpression(false));
-			return ret;
+			return new PathsCollection(new BoolExpression(false));
 		}
 	}
 	#endregion class MEDICAL_REGISTRY_RECORD

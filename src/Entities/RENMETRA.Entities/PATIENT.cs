@@ -206,9 +206,7 @@ namespace RENMETRA.Entities
         public static bool isNumeric(string value)
         {
             Double num;
-            Boolean isNum;
-            isNum = Double.TryParse(value, System.Globalization.NumberStyles.Any, null, out num);
-            return isNum;
+            return Double.TryParse(value, System.Globalization.NumberStyles.Any, null, out num);
         }
         protected override void CalculateAttribute(IObjectField of, StepInt step)
         {

@@ -79,15 +79,15 @@ namespace RENMETRA.Entities
             {
                 if (Post == null || Post.Name == null || Post.Name.IsNull) return null;
 
-                string n = Post.Name.StringValue;
-                int i1 = n.IndexOf('(');
-                if (i1 >= 0)
+                string postName = Post.Name.StringValue;
+                int openIndex = postName.IndexOf('(');
+                if (openIndex >= 0)
                 {
-                    int i2 = n.IndexOf(')', i1);
-                    if (i2>i1 && i2-i1-1<20)
-                        return n.Substring(i1, i2 - i1 + 1);
+                    int closeIndex = postName.IndexOf(')', openIndex);
+                    if (closeIndex>openIndex && closeIndex-openIndex-1<20)
+                        return postName.Substring(openIndex, closeIndex - openIndex + 1);
                 }
-                return n;
+                return postName;
             }
         }
         #endregion

@@ -11,19 +11,17 @@ namespace RENMETRA.Entities
 {
     public static class LocalConfiguration
     {
-        private static object SyncRoot = new object();
+        private static object NotLoaded = new object();
 
-        private static object _subjF = SyncRoot;
-        private static object _rg85 = SyncRoot;
-        private static object _region = SyncRoot;
+        private static object _region = NotLoaded;
         private static object _customTerr = new object();
         private static DateTime _currentDateTime;
         private static long _currentDateTicks;
-        private static object _territorial = SyncRoot;
-        private static object _currentUser = SyncRoot;
-        private static object _patientRequired;
-        private static string _centralJournalIp;
-        private static object _currentPost = SyncRoot;
+        private static object _territorial = NotLoaded;
+        private static object _currentUser = NotLoaded;
+        private static object _birthplaceRequired;
+        private static string _centralServerIp;
+        private static object _currentPost = NotLoaded;
 
         // Первый сохранённый объект сущности, подходящий под условие
         private static BaseObject SelectFirst(string entity, ILexem condition)
@@ -57,7 +55,7 @@ namespace RENMETRA.Entities
         {
             get
             {
-                if (_region == SyncRoot)
+                if (_region == NotLoaded)
                     _region = SelectFirst("REGION", new EqualLexem("Name", AdrConsts.TatarstanRegionName));
                 return (REGION)_region;
             }
@@ -90,7 +88,7 @@ namespace RENMETRA.Entities
         {
             get
             {
-                if (_territorial == SyncRoot)
+                if (_territorial == NotLoaded)
                     _territorial = ServerConfigurationProcess.Run(ServerConfigurationProcess.Territorial);
                 return (bool)_territorial;
             }
@@ -99,7 +97,7 @@ namespace RENMETRA.Entities
         {
             get
             {
-                if (_currentUser == SyncRoot)
+                if (_currentUser == NotLoaded)
                     _currentUser = SelectFirst("USERS", new EqualLexem("Login", LoginManager.CurrentLogin));
                 return (USERS)_currentUser;
             }
@@ -108,7 +106,7 @@ namespace RENMETRA.Entities
         {
             get
             {
-                if (_currentPost == SyncRoot)
+                if (_currentPost == NotLoaded)
                     _currentPost = CurrentUser == null ? null : CurrentUser.Post;
                 return (POST)_currentPost;
             }
@@ -118,21 +116,21 @@ namespace RENMETRA.Entities
             get
             {
                 // Не задана — true
-                if (_patientRequired == null)
+                if (_birthplaceRequired == null)
                 {
                     bool value;
-                    _patientRequired = bool.TryParse(ConfigurationManager.AppSettings["BirthplaceRequired"], out value) ? value : true;
+                    _birthplaceRequired = bool.TryParse(ConfigurationManager.AppSettings["BirthplaceRequired"], out value) ? value : true;
                 }
-                return (bool)_patientRequired;
+                return (bool)_birthplaceRequired;
             }
         }
         public static string CentralServerIP
         {
             get
             {
-                if (_centralJournalIp == null)
-                    _centralJournalIp = ConfigurationManager.AppSettings["CentralServerIP"];
-                return _centralJournalIp;
+                if (_centralServerIp == null)
+                    _centralServerIp = ConfigurationManager.AppSettings["CentralServerIP"];
+                return _centralServerIp;
             }
         }
         public static bool CustomTerr

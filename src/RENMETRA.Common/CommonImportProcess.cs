@@ -119,11 +119,11 @@ namespace RENMETRA.Common
                 foreach (DataRow row in ObjectSource.Data.Rows) row.RejectChanges();
                 return;
             }
-            Int64 tsTotal = T.NowTicks;
+            Int64 tsQuery = T.NowTicks;
             // Query objects
             //------------------------                    
             QueryObjects();
-            if (prf) sLogPref += " QueryObjects: " + T.GetIntervalSinceTicksAsString(tsTotal,"n");
+            if (prf) sLogPref += " QueryObjects: " + T.GetIntervalSinceTicksAsString(tsQuery,"n");
             //------------------------            
 
 
@@ -195,12 +195,12 @@ namespace RENMETRA.Common
         public UpdateImport<TKey, TEntity> CreateUpdateImport(DataTable data)
         {
             if (data == null) return null;
-            UpdateImport<TKey, TEntity> ouImport = new UpdateImport<TKey, TEntity>();
+            UpdateImport<TKey, TEntity> import = new UpdateImport<TKey, TEntity>();
 
             foreach (DataRow row in data.Rows)
-                ouImport.Import(row);
+                import.Import(row);
 
-            return ouImport;
+            return import;
         }
 
         #endregion

@@ -39,7 +39,7 @@ namespace RENMETRA.Common
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public BaseObjectStorage(Apartment ap, Step keyAttribute) : base() {m_Apartment = ap; KeyAttribute = keyAttribute;}
 
         /// <summary>
-        /// Создать коллекцию объектов с заданным критерием сравнения и определенной начальной емкостью
+        /// Создать коллекцию объектов с заданным критерием сравнения и определенной начальной емкостью в заданном контексте
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]public BaseObjectStorage(int capacity, Apartment ap, Step keyAttribute) : base(capacity) {m_Apartment = ap; KeyAttribute = keyAttribute;}
 
@@ -63,8 +63,7 @@ namespace RENMETRA.Common
             BaseObjectStorage<TKey, TEntity> storage;
             if (list is GEst.Common.Collections.BaseObjectList)
             {
-                GEst.Common.Collections.BaseObjectList l = (GEst.Common.Collections.BaseObjectList)list;
-                storage = new BaseObjectStorage<TKey, TEntity>(list.Count, l.Apartment, keyAttr);
+                storage = new BaseObjectStorage<TKey, TEntity>(list.Count, ((GEst.Common.Collections.BaseObjectList)list).Apartment, keyAttr);
             }
             else
                 storage = new BaseObjectStorage<TKey, TEntity>(list.Count, keyAttr);
@@ -159,7 +158,7 @@ namespace RENMETRA.Common
     #region Дерево объектов класса Т
 
     /// <summary>
-    /// Класс описывает дерево объектов. Элементом детерева является BaseObjectStorage, т.е. объекты, отсортированные по одному и тому же полю.
+    /// Класс описывает дерево объектов. Элементом дерева является BaseObjectStorage, т.е. объекты, отсортированные по одному и тому же полю.
     /// </summary>
     /// <typeparam name="TKey"></typeparam>
     /// <typeparam name="TEntity"></typeparam>
@@ -241,8 +240,7 @@ namespace RENMETRA.Common
             TreeBaseObjectStorage<TKey, TEntity> storage;
             if (list is GEst.Common.Collections.BaseObjectList)
             {
-                GEst.Common.Collections.BaseObjectList l = (GEst.Common.Collections.BaseObjectList)list;
-                storage = new TreeBaseObjectStorage<TKey, TEntity>(list.Count, l.Apartment, keyAttr);
+                storage = new TreeBaseObjectStorage<TKey, TEntity>(list.Count, ((GEst.Common.Collections.BaseObjectList)list).Apartment, keyAttr);
             }
             else
                 storage = new TreeBaseObjectStorage<TKey, TEntity>(list.Count, keyAttr);

@@ -32,22 +32,15 @@ namespace RENMETRA.Common
 
             this.result = this.collector.GetResult(ObjectDesc.ID);
 
-            try
+            Import();
+
+            if (saveControl != null)
             {
-                Import();
-
-                if (saveControl != null)
-                {
-                    saveControl.Flush(this.collector);
-                }
-
-                this.collector.LogWriter.WriteLine();
-                this.collector.LogWriter.WriteLine("--------------------------");
-
+                saveControl.Flush(this.collector);
             }
-            finally
-            {
-            }
+
+            this.collector.LogWriter.WriteLine();
+            this.collector.LogWriter.WriteLine("--------------------------");
 
             LogComplete();
         }

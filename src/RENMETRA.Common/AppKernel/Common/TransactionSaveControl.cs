@@ -71,10 +71,6 @@ namespace RENMETRA.Common
             _worker.Objects.Clear();
         }
 
-        private void Test(Process p)
-        {
-        }
-
         public void Complete()
         {
             foreach (KeyValuePair<BaseObject, SaveResult> pending in _pending)

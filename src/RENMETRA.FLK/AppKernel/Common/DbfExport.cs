@@ -25,10 +25,10 @@ namespace RENMETRA.Common
         public void Run(SqlCommand sourceCmd)
         {
             using (SqlDataReader reader = sourceCmd.ExecuteReader())
-            using (OleDbConnection c = VfpProvider.CreateConnection(_dir))
+            using (OleDbConnection conn = VfpProvider.CreateConnection(_dir))
             {
                 _schema = reader.GetSchemaTable();
-                Initalize(c);
+                Initialize(conn);
 
                 List<string> columns = new List<string>();
                 List<string> marks = new List<string>();
@@ -41,7 +41,7 @@ namespace RENMETRA.Common
 
                 while (reader.Read())
                 {
-                    using (OleDbCommand cmd = new OleDbCommand(insert, c))
+                    using (OleDbCommand cmd = new OleDbCommand(insert, conn))
                     {
                         for (int i = 0; i < reader.FieldCount; i++)
                             cmd.Parameters.Add(createParameter(columns[i], reader.GetValue(i)));
@@ -54,7 +54,7 @@ namespace RENMETRA.Common
         /// <summary>
         /// Создаёт файл заново (старый удаляется) с полями из схемы результата
         /// </summary>
-        void Initalize(OleDbConnection c)
+        void Initialize(OleDbConnection conn)
         {
             string path = Path.Combine(_dir, _file + ".dbf");
             if (File.Exists(path))
@@ -90,12 +90,12 @@ namespace RENMETRA.Common
                 columns.Add(column["ColumnName"] + " " + columnType);
             }
 
-            VfpProvider.Execute("CREATE TABLE " + _file + " (" + string.Join(", ", columns) + ")", c);
+            VfpProvider.Execute("CREATE TABLE " + _file + " (" + string.Join(", ", columns) + ")", conn);
         }
 
-        OleDbParameter createParameter(string c, object o)
+        OleDbParameter createParameter(string column, object value)
         {
-            return new OleDbParameter(c, o);
+            return new OleDbParameter(column, value);
         }
     }
 }

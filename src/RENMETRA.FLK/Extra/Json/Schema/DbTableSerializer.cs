@@ -127,8 +127,7 @@ namespace RENMETRA.Common
 
             public void Add(string column, BaseObject bo, GEst.Expression.Lexem lexem, object defval)
             {
-                object value = lexem.Value(bo);
-                Add(column, value ?? defval);
+                Add(column, lexem.Value(bo) ?? defval);
             }
 
             /// <summary>

@@ -21,7 +21,7 @@ namespace RENMETRA.Entities
 		
 		protected override GEst.Common.BaseObject KernelGetObject()
 		{
-			return Kernel.GetObject(MicroOrm.ObjectDescription, Apartment, PK.Value, Kernel.Id);
+			return Kernel.GetObject(GetDescription(), Apartment, PK.Value, Kernel.Id);
 		}
 		#region props
 

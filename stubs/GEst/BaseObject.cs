@@ -64,7 +64,6 @@ namespace GEst.Common
         public Apartment Apartment { get { return Apartment.Default; } }
         protected Kernel Kernel { get { return Apartment.Kernel; } }
         protected KernelId KernelId { get { return Kernel.Id; } }
-        protected MicroOrm MicroOrm { get { return new MicroOrm(od); } }
 
         /// <summary>Объект ещё не сохранён</summary>
         public bool IsNew { get { return Kernel.Find(od, PrimaryKeyValue) != this; } }
@@ -289,11 +288,5 @@ namespace GEst.Common
         public AttributeValues(BaseObject bo) { this.bo = bo; }
         public object GetOneValue(Step step) { return bo.GetOneValue(step.i); }
         public void SetOneValue(Step step, object value) { bo[step.i] = value; }
-    }
-
-    public class MicroOrm
-    {
-        public MicroOrm(IObjectDescription od) { ObjectDescription = od; }
-        public IObjectDescription ObjectDescription { get; private set; }
     }
 }

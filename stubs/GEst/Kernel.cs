@@ -97,19 +97,6 @@ namespace GEst.Common
         }
     }
 
-    public static class ReceiveKernelObject
-    {
-        public const int PersonalAccountInfoIndex = 0;
-    }
-
-    public static class AppServer
-    {
-        public static BaseObject ao(IObjectDescription od, int index, Apartment apartment, string pkValue, KernelId kernelId)
-        {
-            return Kernel.Find(od, pkValue);
-        }
-    }
-
     [Serializable]
     public class GestKernelError : Exception
     {

@@ -62,7 +62,7 @@ namespace RENMETRA.Entities
 		/// <returns></returns>
 		protected override GEst.Common.BaseObject KernelGetObject(IObjectDescription od, GEst.Common.Apartment apartment, object pkValue, KernelId kernelId)
 		{
-			return (CITY)GEst.Common.AppServer.ao(od, ReceiveKernelObject.PersonalAccountInfoIndex, apartment, pkValue as string, kernelId);
+			return (CITY)Kernel.GetObject(od, apartment, pkValue as string, kernelId);
 		}
 		/// <summary>
 		/// Получение нового объекта для кернела

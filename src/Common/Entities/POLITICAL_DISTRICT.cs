@@ -45,7 +45,7 @@ namespace RENMETRA.Entities
 		/// <returns></returns>
 		protected override GEst.Common.BaseObject KernelGetObject(IObjectDescription od, GEst.Common.Apartment apartment, object pkValue, KernelId kernelId)
 		{
-			return (POLITICAL_DISTRICT)GEst.Common.AppServer.ao(od, ReceiveKernelObject.PersonalAccountInfoIndex, apartment, pkValue as string, kernelId);
+			return (POLITICAL_DISTRICT)Kernel.GetObject(od, apartment, pkValue as string, kernelId);
 		}
 		/// <summary>
 		/// Получение нового объекта для кернела

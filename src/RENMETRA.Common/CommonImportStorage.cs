@@ -85,7 +85,7 @@ namespace RENMETRA.Common
         public static BaseObjectStorage<TKey, TEntity> Create(Step keyAttr, PathsCollection pc)
         {
             BaseObjectStorage<TKey, TEntity> storage = null;
-            foreach (TEntity bo in Select<TEntity>(pc, (FictiveLexem)null))
+            foreach (TEntity bo in Select<TEntity>(pc, null))
             {
                 if (storage == null) storage = new BaseObjectStorage<TKey, TEntity>(keyAttr);
                 storage.Add(bo);
@@ -97,7 +97,7 @@ namespace RENMETRA.Common
         public static BaseObjectStorage<TKey, TEntity> Create(Step keyAttr, PathsCollection pc, Apartment ap)
         {
             BaseObjectStorage<TKey, TEntity> storage = null;
-            foreach (TEntity bo in Select<TEntity>(pc, ap, (FictiveLexem)null))
+            foreach (TEntity bo in Select<TEntity>(pc, ap, null))
             {
                 if (storage == null) storage = new BaseObjectStorage<TKey, TEntity>(ap, keyAttr);
                 storage.Add(bo);
@@ -262,7 +262,7 @@ namespace RENMETRA.Common
         public static TreeBaseObjectStorage<TKey, TEntity> Create(Step levelAttr, Step keyAttr, PathsCollection pc)
         {
             TreeBaseObjectStorage<TKey, TEntity> storage = null;
-            foreach (TEntity bo in Select<TEntity>(pc, (FictiveLexem)null))
+            foreach (TEntity bo in Select<TEntity>(pc, null))
             {
                 if (storage == null) storage = new TreeBaseObjectStorage<TKey, TEntity>(keyAttr);
                 storage.GetStorge((int)bo.AttributeValue.GetOneValue(levelAttr), true).Add(bo);
@@ -274,7 +274,7 @@ namespace RENMETRA.Common
         public static TreeBaseObjectStorage<TKey, TEntity> Create(Step levelAttr, Step keyAttr, Apartment ap)
         {
             TreeBaseObjectStorage<TKey, TEntity> storage = null;
-            foreach (TEntity bo in Select<TEntity>(ap, (FictiveLexem)null))
+            foreach (TEntity bo in Select<TEntity>(ap, null))
             {
                 if (storage == null) storage = new TreeBaseObjectStorage<TKey, TEntity>(ap, keyAttr);
                 storage.GetStorge((int)bo.AttributeValue.GetOneValue(levelAttr), true).Add(bo);
@@ -286,7 +286,7 @@ namespace RENMETRA.Common
         public static TreeBaseObjectStorage<TKey, TEntity> Create(Step levelAttr, Step keyAttr, PathsCollection pc, Apartment ap)
         {
             TreeBaseObjectStorage<TKey, TEntity> storage = null;
-            foreach (TEntity bo in Select<TEntity>(pc, ap, (FictiveLexem)null))
+            foreach (TEntity bo in Select<TEntity>(pc, ap, null))
             {
                 if (storage == null) storage = new TreeBaseObjectStorage<TKey, TEntity>(ap, keyAttr);
                 storage.GetStorge((int)bo.AttributeValue.GetOneValue(levelAttr), true).Add(bo);
